@@ -1,0 +1,16 @@
+namespace BelroRo
+{
+    public class Constants
+    {
+        public Constants()
+        {
+
+        }
+
+        public static string AgreementURL = "http://203.0.113.10:8081/api/agreement/";
+        public static string TransactionsURL = "http://203.0.113.10:8081/api/transactions/";
+        public static string SettlementsURL = "http://203.0.113.10:8081/api/settlements/";
+        public static string DealersURL = "http://203.0.113.10:8081/api/dealers/";
+
+    }
+}
