@@ -37,6 +37,14 @@ namespace BelroRo
             public LayByDetail LBDetail { get; set; }
         }
 
+        public class CalucateLayByRepaymentExRequest : CalucateLayByRepaymentRequest
+        {
+        }
+
+        public class CalucateLayByRepaymentExResponse : CalucateLayByRepaymentResponse
+        {
+        }
+
         public class CreateLayByAgreementRequest : BaseRequest
         {
             public LayByCreateRequest LBRequest { get; set; }

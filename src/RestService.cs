@@ -16,7 +16,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using RestClasses;
+using static BelroRo.RestClasses;
 
 namespace BelroRo
 {

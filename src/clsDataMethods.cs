@@ -8,10 +8,10 @@
  * creditor account and the debtor account all come from the first LBConfig row, so that row must
  * exist.
  */
-using DevExpress.Data.Filtering.Helpers;
+using LinqKit;
 using MelvinixMyBonus;
 using Newtonsoft.Json;
-using RestClasses;
+using static BelroRo.RestClasses;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,5 +1,4 @@
 using MelvinixDataLib;
-using MelvinixShared;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Threading.Tasks;
 using MelvinixData;
-using RestClasses;
+using static BelroRo.RestClasses;
 using DevExpress.XtraReports.UI;
 using BelroRo.Reports;
 using DevExpress.XtraEditors.Controls;

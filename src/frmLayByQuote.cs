@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using BelroRo.Reports;
-using BelroRo.RestClasses;
+using static BelroRo.RestClasses;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using RestClasses;
+using static BelroRo.RestClasses;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
