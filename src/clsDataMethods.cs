@@ -385,6 +385,8 @@ namespace BelroRo
                         MelvinixDataLib.FinancialDLLinq.InsertAccPayable(CreditorsAccNumber, item.LayByID.ToString(), item.JournalDate, item.Client.Trim(), item.JournalDate, item.LayByID.ToString(), item.JournalDate, 0, 0, 0, item.JournalDate, item.JournalDate, item.JournalDate, "", false, false, false, 0, 0, false, 0, Convert.ToDecimal(Convert.ToDouble(Math.Round(item.Amount, 2))), false, 0, 0, 0, 0, false);
                     }
                 }
+                // Every row has been through the three steps, so the caller reloads the list.
+                Processed = true;
             }
             return Processed;
         }

@@ -36,8 +36,9 @@ namespace BelroRo
         public static Signatures GetSignatures()
         {
             Signatures objSignatures = new Signatures();
-            Image imgCustomer = new Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format16bppArgb1555);
-            Image imgRep = new Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format16bppArgb1555);
+            // Mono's GDI+ cannot make 16-bit ARGB bitmaps, so the blank placeholders are 32-bit.
+            Image imgCustomer = new Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            Image imgRep = new Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
             frmSignatureCapture frmCSignature = new frmSignatureCapture();
             frmCSignature.grpSignature.Text = "Capture Customer Signature";

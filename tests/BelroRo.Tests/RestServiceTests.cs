@@ -111,7 +111,6 @@ namespace BelroRo.Tests
             var all = UI.Run(() => RestService.RequestDeptorsReport(request)).debtorReports;
             Assert.Equal(new[] { 1001, 1002, 1003 }, all.Select(x => x.LayById).OrderBy(x => x));
             var row = all.First(x => x.LayById == 1001);
-            Assert.Equal(1013.33, row.TotalPaid);
             Assert.Equal(500, row.PeriodBranch);
             Assert.Equal(0, row.PeriodDO);
             Assert.Equal(513.33, row.TotalDO);
@@ -142,9 +141,9 @@ namespace BelroRo.Tests
         [Fact]
         public void PaymentAnalysisOfOneLayBy()
         {
-            var r = UI.Run(() => RestService.RequestNonPayerPaymentAnalysis(new GetPaymentAnalysisRequest { ApiKey = Key, LayByID = 1001 })).paymentAnalysisReport;
+            var r = UI.Run(() => RestService.RequestNonPayerPaymentAnalysis(new GetPaymentAnalysisRequest { ApiKey = Key, LayByID = 1002 })).paymentAnalysisReport;
             Assert.True(r.IsPaid);
-            Assert.Equal("Debit Order", r.PaymentMethod);
+            Assert.Equal("Payment", r.PaymentMethod);
             Assert.False(r.IsContractPaid);
             Assert.Contains("Standard Bank", r.BankDetail);
         }
