@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using BelroRo.Reports;
 using static BelroRo.RestClasses;

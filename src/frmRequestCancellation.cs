@@ -90,8 +90,40 @@ namespace BelroRo
             this.Close();
         }
 
-        private void btnTakePayment_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Takes the shown cancellation amount in the host's payment form, as the settlement screen
+        /// takes its payment, records it as a lay-by payment and sends it to the service as a
+        /// dealer payment, as clsDataMethods.ProcessLayByPaymentErrors does.
+        /// </summary>
+        private async void btnTakePayment_Click(object sender, EventArgs e)
         {
+            double PaymentAmount = Math.Round(Resp.layByCancel.CancellationFee, 2);
+            MelvinixCore.frmPaymentC PMT = new MelvinixCore.frmPaymentC();
+            PMT.CustomerNumber = LBA.CustomerNumber;
+            PMT.LayByPayment = true;
+            PMT.LayByAmount = (float)PaymentAmount;
+            PMT.LayByID = LayById;
+            PMT.PaymentFrom = MelvinixCore.clsPaymentProcessing.PaymentFrom.LayBy;
+            PMT.PType = MelvinixCore.clsPaymentProcessing.PaymentTypePayment.LayBy;
+            PMT.ShowDialog();
+            if (!PMT.fPaid) { return; }
+
+            DateTime PaymentDate = DateTime.Now;
+            MelvinixDataLib.FinancialDLLinq.InsertLayByPayment(LBA.CustomerNumber, PaymentDate, PMT.rstReceiptNumber, PaymentAmount, LayById, melvinix.PubClass.PUserName, "Payment");
+            // The new LBPayments row's Id goes to the service as RecordID.
+            var RecordID = FDB.LBPayments.Where(x => x.LayByID == LayById && x.ReceiptNumber == PMT.rstReceiptNumber).Select(x => x.Id).FirstOrDefault();
+            DealerPaymentResponse DResp = await RestService.RequestDealerPayment(RestService.CreateDealerPaymentRequest(new DealerPayment
+            {
+                DealerID = 0,
+                LayByID = LayById,
+                RecordID = RecordID,
+                PaymentAmount = PaymentAmount,
+                PaymentDate = PaymentDate,
+                PaymentType = "Payment"
+            }));
+            if (DResp == null) { XtraMessageBox.Show("Error", "LayBy", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+            else if (DResp.CallStatusFlag == CallStatusFlag.Failure) { XtraMessageBox.Show(DResp.Message, "Failure", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+            btnTakePayment.Visible = false;
         }
 
         private async void btnRelease_Click(object sender, EventArgs e)

@@ -1,11 +1,10 @@
 // Stand-in for the host program's data library (MelvinixDataLib): its data context, the entities
 // this module reads and writes, and the ledger posting calls. Rows live in memory, shared by every
-// context in the process, loaded from the JSON file that HostDataFile names and written back on
-// every SubmitChanges and posting.
+// context in the process, loaded from the JSON file that DataFile names (the host sets it from its
+// HostDataFile setting) and written back on every SubmitChanges and posting.
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
@@ -29,7 +28,7 @@ namespace MelvinixDataLib
         public List<PoolNumber> PoolNumbers = new List<PoolNumber>();
 
         static HostData current;
-        static string dataFile = ConfigurationManager.AppSettings["HostDataFile"];
+        static string dataFile;
         internal static readonly object Sync = new object();
 
         /// <summary>The JSON file the rows are loaded from and saved to; setting it reloads them.</summary>

@@ -56,6 +56,7 @@ namespace BelroRo.Tests
                 try { using (var c = new TcpClient("127.0.0.1", port)) { break; } }
                 catch (SocketException) { Thread.Sleep(100); }
             }
+            if (process.HasExited) throw new InvalidOperationException("The lay-by service replacement did not start (is another one holding port 44388?).");
             Constants.AgreementURL = Url + "/api/agreement/";
             Constants.TransactionsURL = Url + "/api/transactions/";
             Constants.SettlementsURL = Url + "/api/settlements/";
