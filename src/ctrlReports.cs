@@ -19,6 +19,233 @@ namespace BelroRo
 {
     public partial class ctrlReports : DevExpress.XtraEditors.XtraUserControl
     {
+        /// <summary>The report pages of the accordion, in tab order.</summary>
+        public enum SelectedReport
+        {
+            Agreements,
+            Loyalty,
+            BranchPayments,
+            PaymentAnalysis,
+            BranchBalances
+        }
+
+        /// <summary>Which debtor balance rows are shown: all, mapped to a payout, or not mapped.</summary>
+        public enum DebtorBalanceFilter
+        {
+            All,
+            Mapped,
+            Unmapped
+        }
+
+        // The handlers record the page and the debtor filter chosen; nothing reads them yet.
+#pragma warning disable CS0414
+        SelectedReport Rep = SelectedReport.Agreements;
+        DebtorBalanceFilter debtorsbalanceFilter = DebtorBalanceFilter.All;
+#pragma warning restore CS0414
+        int SelectedRow = 0;
+
+        // The date range controls ctrlReports_Load puts into the agreements, loyalty and payment
+        // analysis pages.
+        ctrlDateRange DTP = new ctrlDateRange();
+        ctrlDateRange DTPLL = new ctrlDateRange();
+        ctrlDateRange DTPA = new ctrlDateRange();
+
+        clsDataMethods.AgreementFilterOptions AFO = clsDataMethods.AgreementFilterOptions.All;
+        bool ByDate = false;
+        DateTime DateFrom;
+        DateTime DateTo;
+        List<MelvinixDataLib.LayByAgreement> agreements = new List<MelvinixDataLib.LayByAgreement>();
+
+        bool ByDateLB = false;
+        DateTime DateFromLB;
+        DateTime DateToLB;
+        List<MelvinixDataLib.LayByNotCancelledMB> loyalty = new List<MelvinixDataLib.LayByNotCancelledMB>();
+
+        List<clsDataMethods.LaybyPaymentAnalysis> laybyPayments = new List<clsDataMethods.LaybyPaymentAnalysis>();
+        bool Processed = false;
+
+        // The payment analysis page: index 0 of rgActiveOnly, active agreements only, is the default.
+        bool ActiveOnly = true;
+        DateTime DateFromPA;
+        DateTime DateToPA;
+        List<DebtorReport> debtorsReports = new List<DebtorReport>();
+
+        List<AgreementsBranchBalances> branchBalances = new List<AgreementsBranchBalances>();
+        DateTime DateAt;
+        bool ExcludeCancelledbranchBalances = false;
+        List<clsDataMethods.LaybyDebtorAnalysis> debtorAn = new List<clsDataMethods.LaybyDebtorAnalysis>();
+        List<clsDataMethods.LaybyDebtorAnalysis> debtorAnFiltered = new List<clsDataMethods.LaybyDebtorAnalysis>();
+
+        List<BranchCreditorBalances> branchCreditorBalances = new List<BranchCreditorBalances>();
+
+        public ctrlReports()
+        {
+            InitializeComponent();
+        }
+
+        private void ctrlReports_Load(object sender, EventArgs e)
+        {
+            DTP.Dock = DockStyle.Fill;
+            pnlDTP.Controls.Add(DTP);
+            DTPLL.Dock = DockStyle.Fill;
+            pnlDateLL.Controls.Add(DTPLL);
+            DTPA.Dock = DockStyle.Fill;
+            pnlPaymentA.Controls.Add(DTPA);
+        }
+
+        private void aceAgreements_Click(object sender, EventArgs e)
+        {
+            tcMB.SelectedTabPageIndex = 0;
+            Rep = SelectedReport.Agreements;
+        }
+
+        private void aceLoyaty_Click(object sender, EventArgs e)
+        {
+            tcMB.SelectedTabPageIndex = 1;
+            Rep = SelectedReport.Loyalty;
+        }
+
+        private void aceBranchPayments_Click(object sender, EventArgs e)
+        {
+            tcMB.SelectedTabPageIndex = 2;
+            Rep = SelectedReport.BranchPayments;
+        }
+
+        /// <summary>
+        /// The options are in the order of AgreementFilterOptions: All, Settled, Cancelled, Released.
+        /// </summary>
+        private void rgAgreementOptions_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DevExpress.XtraEditors.RadioGroup rg = sender as DevExpress.XtraEditors.RadioGroup;
+
+            if (rg != null)
+            {
+                AFO = clsDataMethods.GetEnumValue<clsDataMethods.AgreementFilterOptions>(rg.SelectedIndex);
+            }
+        }
+
+        private void chkByDate_CheckedChanged(object sender, EventArgs e)
+        {
+            ByDate = chkByDate.Checked;
+        }
+
+        private void btnLoadData_Click(object sender, EventArgs e)
+        {
+            DateFrom = DTP.DateFrom;
+            DateTo = DTP.DateTo;
+
+            if (!bgwProcessAgreements.IsBusy)
+            {
+                pgpProcessBalances.Visible = true;
+                bgwProcessAgreements.RunWorkerAsync();
+            }
+        }
+
+        private void bgwProcessAgreements_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = sender as BackgroundWorker;
+            e.Result = LoadAgreements(worker, e);
+        }
+
+        private long LoadAgreements(BackgroundWorker worker, DoWorkEventArgs e)
+        {
+            long retVal = 0;
+
+            if (worker.CancellationPending)
+            {
+                e.Cancel = true;
+            }
+            else
+            {
+                agreements = clsDataMethods.GetLayByAgreements(DateFrom, DateTo, ByDate, AFO);
+            }
+
+            return retVal;
+        }
+
+        private void bgwProcessAgreements_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            pgpProcessBalances.Visible = false;
+            bsLayByAgreement.DataSource = agreements;
+        }
+
+        private void chkByDateLBL_CheckedChanged(object sender, EventArgs e)
+        {
+            ByDateLB = chkByDateLBL.Checked;
+        }
+
+        private void btnLoadLB_Click(object sender, EventArgs e)
+        {
+            DateFromLB = DTPLL.DateFrom;
+            DateToLB = DTPLL.DateTo;
+
+            if (!bgwLoadLBLoyalty.IsBusy)
+            {
+                pgpProcessLoyalty.Visible = true;
+                bgwLoadLBLoyalty.RunWorkerAsync();
+            }
+        }
+
+        private void bgwLoadLBLoyalty_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = sender as BackgroundWorker;
+            e.Result = LoadLoyalty(worker, e);
+        }
+
+        private long LoadLoyalty(BackgroundWorker worker, DoWorkEventArgs e)
+        {
+            long retVal = 0;
+
+            if (worker.CancellationPending)
+            {
+                e.Cancel = true;
+            }
+            else
+            {
+                loyalty = clsDataMethods.GetLayByLoyalty(DateFromLB, DateToLB, ByDateLB);
+            }
+
+            return retVal;
+        }
+
+        private void bgwLoadLBLoyalty_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            pgpProcessLoyalty.Visible = false;
+            bsLayByNotCancelledMB.DataSource = loyalty;
+        }
+
+        /// <summary>
+        /// Previews the loyalty rows last loaded.
+        /// </summary>
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            XtraReport report = new XtraReport();
+            report.DisplayName = "LayBy Loyalty";
+            report.DataSource = bsLayByNotCancelledMB;
+
+            ReportPrintTool tool = new ReportPrintTool(report);
+            tool.ShowPreview();
+        }
+
+        /// <summary>
+        /// Loads the payments and their checks; bgwProcessPayments_RunWorkerCompleted calls it with
+        /// null sender and args after processing.
+        /// </summary>
+        private void btnProcessPayments_Click(object sender, EventArgs e)
+        {
+            if (!bgwPayments.IsBusy && !bgwProcessPayments.IsBusy)
+            {
+                pgpLBPayments.Visible = true;
+                bgwPayments.RunWorkerAsync();
+            }
+        }
+
+        private void bgwPayments_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = sender as BackgroundWorker;
+            e.Result = GetPayments(worker, e);
+        }
+
         /// <summary>
         /// Runs on the UI thread once GetPayments returns, so the grid can be rebound here; the
         /// progress panel is hidden whether the load succeeded, failed or was cancelled.
@@ -511,15 +738,6 @@ namespace BelroRo
                 pgbBranchCreditorBalances.Visible = true;
                 bgwBranchCreditorBalances.RunWorkerAsync();
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

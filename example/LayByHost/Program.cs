@@ -60,6 +60,10 @@ namespace LayByHost
                     return new frmRequestSettlement { LayById = int.Parse(args[1]), CustomerNumber = args[2] };
                 case "cancel" when args.Length >= 3:
                     return new frmRequestCancellation { LayById = int.Parse(args[1]), CancelReason = string.Join(" ", args.Skip(2)) };
+                case "reports":
+                    var form = new Form { Text = "Lay-by reports", Size = new System.Drawing.Size(1000, 700), StartPosition = FormStartPosition.CenterScreen };
+                    form.Controls.Add(new ctrlReports { Dock = DockStyle.Fill });
+                    return form;
                 default:
                     return null;
             }

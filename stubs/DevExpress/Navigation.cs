@@ -64,10 +64,8 @@ namespace DevExpress.XtraBars.Navigation
     }
 
     /// <summary>A column of buttons, one for each item element, that raise its Click.</summary>
-    public class AccordionControl : FlowLayoutPanel, ISupportInitialize
+    public class AccordionControl : Panel, ISupportInitialize
     {
-        public AccordionControl() { FlowDirection = FlowDirection.TopDown; WrapContents = false; }
-
         public List<AccordionControlElement> Elements { get; } = new List<AccordionControlElement>();
         public AccordionAppearance Appearance { get; } = new AccordionAppearance();
         public ContextButtonsOptions ContextButtonsOptions { get; } = new ContextButtonsOptions();
@@ -82,9 +80,9 @@ namespace DevExpress.XtraBars.Navigation
         public void EndInit()
         {
             Controls.Clear();
-            foreach (var element in Items(Elements))
+            foreach (var element in Items(Elements).Reverse())
             {
-                var button = new Button { Text = element.Text, Width = Width - 8, Height = ItemHeight, TextAlign = ContentAlignment.MiddleLeft, Name = element.Name };
+                var button = new Button { Text = element.Text, Dock = DockStyle.Top, Height = ItemHeight, TextAlign = ContentAlignment.MiddleLeft, Name = element.Name };
                 button.Click += (s, e) => element.PerformClick();
                 Controls.Add(button);
             }

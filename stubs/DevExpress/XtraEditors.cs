@@ -27,6 +27,13 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form { }
 
+    /// <summary>A format rule's condition and look: accepted and ignored.</summary>
+    public class FormatConditionRuleExpression
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string Expression { get; set; }
+    }
+
     public class XtraUserControl : UserControl { }
 
     public class PanelControl : Panel, ISupportInitialize
@@ -160,7 +167,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Radio buttons for the Properties' items; SelectedIndex and EditValue follow the choice.</summary>
-    public class RadioGroup : Panel, IEditValue
+    public class RadioGroup : FlowLayoutPanel, IEditValue
     {
         int selectedIndex = -1;
         object pendingValue;
@@ -198,16 +205,15 @@ namespace DevExpress.XtraEditors
         internal void BuildItems()
         {
             Controls.Clear();
-            int x = 0;
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 int index = i;
-                var button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true, Location = new Point(x, 4) };
+                var button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true };
                 button.CheckedChanged += (s, e) => { if (button.Checked) SelectedIndex = index; };
                 Controls.Add(button);
-                x += button.PreferredSize.Width + 12;
             }
-            if (pendingValue != null) EditValue = pendingValue;
+            // As in DevExpress, an EditValue of null selects an item whose value is null.
+            EditValue = pendingValue;
         }
     }
 }

@@ -48,6 +48,7 @@ namespace DevExpress.XtraGrid
     {
         public bool ApplyToRow { get; set; }
         public GridColumn Column { get; set; }
+        public GridColumn ColumnApplyTo { get; set; }
         public string Name { get; set; }
         public object Rule { get; set; }
     }
@@ -201,7 +202,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; }
         public bool ShowFooter { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
     }
 
     public class GridOptionsSelection

@@ -93,7 +93,7 @@ namespace MelvinixCore
         static void Show(string title, string text)
         {
             var form = new Form { Text = title, Size = new Size(420, 300), StartPosition = FormStartPosition.CenterScreen };
-            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, Text = text });
+            form.Controls.Add(new Label { Dock = DockStyle.Fill, Padding = new Padding(8), Text = text });
             form.Show();
         }
     }
@@ -136,5 +136,28 @@ namespace MelvinixCore.GeneralUI
                 pad.Invalidate();
             };
         }
+    }
+}
+
+namespace MelvinixData
+{
+    /// <summary>The host's date range control: two date pickers, From and To.</summary>
+    public class ctrlDateRange : UserControl
+    {
+        readonly DateTimePicker from = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110, Location = new Point(40, 4) };
+        readonly DateTimePicker to = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110, Location = new Point(190, 4) };
+
+        public ctrlDateRange()
+        {
+            from.Value = DateTime.Today.AddMonths(-1);
+            to.Value = DateTime.Today;
+            Controls.Add(new Label { Text = "From", AutoSize = true, Location = new Point(4, 8) });
+            Controls.Add(from);
+            Controls.Add(new Label { Text = "To", AutoSize = true, Location = new Point(162, 8) });
+            Controls.Add(to);
+        }
+
+        public DateTime DateFrom { get { return from.Value.Date; } set { from.Value = value; } }
+        public DateTime DateTo { get { return to.Value.Date; } set { to.Value = value; } }
     }
 }

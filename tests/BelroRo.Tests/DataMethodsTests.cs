@@ -37,18 +37,22 @@ namespace BelroRo.Tests
         [Fact]
         public void PaymentsAreCheckedThenRepairedOnce()
         {
+            // A payment taken at the till whose receipt and service posting are missing.
+            FinancialDLLinq.InsertLayByPayment("C002", new DateTime(2026, 12, 5), "R2004", 250.456, 1002, "anna", "Payment");
             var payments = UI.Run(() => GetLayByPayments());
-            Assert.Equal(new[] { true, true, false }, payments.Select(x => x.TransactionCompleted));
-            Assert.Equal(new[] { true, true, false }, payments.Select(x => x.IsInPF));
+            var added = payments.Single(x => x.ReceiptNumber == "R2004");
+            Assert.False(added.TransactionCompleted || added.IsInPF);
+            // R1002's till receipt has a trailing space; only the till side is trimmed.
+            Assert.All(payments.Where(x => x.RecordId <= 2), x => Assert.True(x.TransactionCompleted && x.IsInPF));
 
             Assert.True(UI.Run(() => ProcessLayByPaymentErrors(payments)));
             payments = UI.Run(() => GetLayByPayments());
             Assert.All(payments, x => Assert.True(x.TransactionCompleted && x.IsInPF));
             using (var db = new MelvinixDataContext())
             {
-                Assert.Equal("TILL1", db.Payments.Single(x => x.Receipt_Number == "R1003").TillNo);
-                Assert.Single(db.SupplierJournals.Where(x => x.Reference == "1001" && x.Amount == -150.46));
-                Assert.Single(db.AccountsPayables.Where(x => x.SupInvNo == "1001" && x.OtherCredit == 150.46m));
+                Assert.Equal("TILL1", db.Payments.Single(x => x.Receipt_Number == "R2004").TillNo);
+                Assert.Single(db.SupplierJournals.Where(x => x.Reference == "1002" && x.Amount == -250.46));
+                Assert.Single(db.AccountsPayables.Where(x => x.SupInvNo == "1002" && x.OtherCredit == 250.46m));
             }
             int journals = new MelvinixDataContext().SupplierJournals.Count();
             UI.Run(() => ProcessLayByPaymentErrors(payments));

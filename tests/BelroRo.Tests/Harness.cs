@@ -35,6 +35,8 @@ namespace BelroRo.Tests
         public static void Start()
         {
             if (process != null) return;
+            try { var fixedPort = new TcpListener(IPAddress.Loopback, 44388); fixedPort.Start(); fixedPort.Stop(); }
+            catch (SocketException) { throw new InvalidOperationException("Port 44388 is in use: stop the lay-by service that is running (pkill -f LayByService.dll)."); }
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -56,7 +58,6 @@ namespace BelroRo.Tests
                 try { using (var c = new TcpClient("127.0.0.1", port)) { break; } }
                 catch (SocketException) { Thread.Sleep(100); }
             }
-            if (process.HasExited) throw new InvalidOperationException("The lay-by service replacement did not start (is another one holding port 44388?).");
             Constants.AgreementURL = Url + "/api/agreement/";
             Constants.TransactionsURL = Url + "/api/transactions/";
             Constants.SettlementsURL = Url + "/api/settlements/";
@@ -113,7 +114,7 @@ namespace BelroRo.Tests
                         var buttons = Buttons(form);
                         (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? buttons.First()).PerformClick();
                     }
-                    else if (form.Visible && form.Modal && answer(form))
+                    else if (form.Visible && answer(form))
                     {
                         Seen.Add(form.Text);
                     }
@@ -124,7 +125,7 @@ namespace BelroRo.Tests
         public static List<Button> Buttons(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => (x is Button b ? new List<Button> { b } : new List<Button>()).Concat(Buttons(x))).ToList();
 
-        /// <summary>Message boxes are answered Yes (or their first button); other modal forms by the given answer.</summary>
+        /// <summary>Message boxes are answered Yes (or their first button); other open forms by the given answer.</summary>
         public static void Answer(Func<Form, bool> modal)
         {
             answer = modal;
