@@ -17,6 +17,8 @@ namespace LayByHost
         public static int Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // As the host does, an error a screen leaves unhandled is shown and the program goes on.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "Lay-by", MessageBoxButtons.OK, MessageBoxIcon.Error);
             Configure();
             var screen = Screen(args);
             if (screen == null)
