@@ -58,12 +58,7 @@ namespace BelroRo.Tests
                 try { using (var c = new TcpClient("127.0.0.1", port)) { break; } }
                 catch (SocketException) { Thread.Sleep(100); }
             }
-            Constants.AgreementURL = Url + "/api/agreement/";
-            Constants.TransactionsURL = Url + "/api/transactions/";
-            Constants.SettlementsURL = Url + "/api/settlements/";
-            Constants.DealersURL = Url + "/api/dealers/";
-            Constants.AuthsURL = Url + "/api/auth/login";
-            Constants.BaseApiUrl = Url + "/api/test/secure";
+            LayByHost.Program.SetServiceUrl(Url);
         }
 
         public Service()
