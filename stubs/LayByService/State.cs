@@ -413,13 +413,10 @@ public class State
         {
             branchSalesPersons = BranchUsers.Where(u => string.Equals(u.BranchCode, r.BranchCode, StringComparison.OrdinalIgnoreCase)
                 && (string.IsNullOrEmpty(r.Department) || string.Equals(u.department, r.Department, StringComparison.OrdinalIgnoreCase)))
-                .Select(u => new BranchsalesPerson
+                .Select(u =>
                 {
-                    userName = u.userName, name = u.name, emailAddress = u.emailAddress, department = u.department, cellNumber = u.cellNumber,
-                    WeekDayHoursFrom = u.WeekDayHoursFrom, WeekDayHoursTo = u.WeekDayHoursTo, SaturdayFrom = u.SaturdayFrom, SaturdayTo = u.SaturdayTo,
-                    SaturdayAvailable = u.SaturdayAvailable, SundayFrom = u.SundayFrom, SundayTo = u.SundayTo, SundayAvailable = u.SundayAvailable,
-                    AfterHoursFrom = u.AfterHoursFrom, AfterHoursTo = u.AfterHoursTo, AfterHoursAvailable = u.AfterHoursAvailable,
-                    SPTaskLoad = Tasks.Count(t => !t.Completed && t.Lead.AssignedSalesperson == u.userName)
+                    u.SPTaskLoad = Tasks.Count(t => !t.Completed && t.Lead.AssignedSalesperson == u.userName);
+                    return (BranchsalesPerson)u;
                 }).ToList()
         };
     }
