@@ -63,7 +63,9 @@ namespace LayByHost
                 case "cancel" when args.Length >= 3:
                     return new frmRequestCancellation { LayById = int.Parse(args[1]), CancelReason = string.Join(" ", args.Skip(2)) };
                 case "reports":
-                    var form = new Form { Text = "Lay-by reports", Size = new System.Drawing.Size(1000, 700), StartPosition = FormStartPosition.CenterScreen };
+                    // The control's designed size, scaled with it to the screen's font as designer forms are.
+                    var form = new Form { Text = "Lay-by reports", AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F), AutoScaleMode = AutoScaleMode.Font,
+                        ClientSize = new System.Drawing.Size(1078, 556), StartPosition = FormStartPosition.CenterScreen };
                     form.Controls.Add(new ctrlReports { Dock = DockStyle.Fill });
                     return form;
                 default:

@@ -167,7 +167,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Radio buttons for the Properties' items; SelectedIndex and EditValue follow the choice.</summary>
-    public class RadioGroup : FlowLayoutPanel, IEditValue
+    public class RadioGroup : Panel, IEditValue
     {
         int selectedIndex = -1;
         object pendingValue;
@@ -208,12 +208,25 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 int index = i;
-                var button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true };
+                var button = new RadioButton { Text = Properties.Items[i].Description };
                 button.CheckedChanged += (s, e) => { if (button.Checked) SelectedIndex = index; };
                 Controls.Add(button);
             }
             // As in DevExpress, an EditValue of null selects an item whose value is null.
             EditValue = pendingValue;
+        }
+
+        // As in DevExpress, the items share the control's own size: in a column, or else in one row.
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            var buttons = Controls.OfType<RadioButton>().ToList();
+            if (buttons.Count == 0) return;
+            bool column = Properties.ItemsLayout == RadioGroupItemsLayout.Column;
+            for (int i = 0; i < buttons.Count; i++)
+                buttons[i].Bounds = column
+                    ? new Rectangle(0, Height * i / buttons.Count, Width, Height / buttons.Count)
+                    : new Rectangle(Width * i / buttons.Count, 0, Width / buttons.Count, Height);
         }
     }
 }

@@ -65,7 +65,12 @@ namespace MelvinixCore
             btnPay.Click += (s, e) =>
             {
                 fPaid = true;
-                rstReceiptNumber = NumberPool.GetNextItemNumber(NumberPool.NumberType.CustAccPaymentNumber).Split(',')[0];
+                // As in the host, the payment taken here is the till payment: its receipt uses up a pool number.
+                var next = NumberPool.GetNextItemNumber(NumberPool.NumberType.CustAccPaymentNumber).Split(',');
+                rstReceiptNumber = next[0];
+                FinancialDLLinq.InsertCustPayment(LayByID.ToString(), DateTime.Now, CustomerNumber, "", "", "", melvinix.PubClass.PUserName, LayByAmount,
+                    LayByAmount, 0, 0, 0, 0, 0, rstReceiptNumber, 0, "Lay-by Payment", 0, melvinix.PubClass.TillName, melvinix.PubClass.CashDrawer, "", 0, "", "");
+                NumberPool.SetAsUsedPoolNumber(int.Parse(next[1]), NumberPool.NumberType.CustAccPaymentNumber);
                 DialogResult = DialogResult.OK;
             };
             Load += (s, e) => lblAmount.Text = string.Format("Lay-by {0}  {1}\nAmount due: {2:N2}", LayByID, CustomerNumber, LayByAmount);
@@ -158,6 +163,7 @@ namespace MelvinixData
         }
 
         public DateTime DateFrom { get { return from.Value.Date; } set { from.Value = value; } }
-        public DateTime DateTo { get { return to.Value.Date; } set { to.Value = value; } }
+        // The range covers the whole of its last day: DateTo is that day's last tick.
+        public DateTime DateTo { get { return to.Value.Date.AddDays(1).AddTicks(-1); } set { to.Value = value; } }
     }
 }
