@@ -87,9 +87,9 @@ namespace BelroRo
             // dialog, while HTTP failures show GetResponse's dialog first.
             try
             {
-                string requestquote = BuildQuoteRequest(request);
-                // The whole request JSON travels as the value of the layByCalcRequest query
-                // parameter of a GET; the path segment is sent exactly as written, so changing its
+                string requestquote = Uri.EscapeDataString(BuildQuoteRequest(request));
+                // The whole request JSON, percent-encoded, travels as the value of the layByCalcRequest
+                // query parameter of a GET; the path segment is sent exactly as written, so changing its
                 // spelling changes the route requested.
                 return await GetResponse<CalucateLayByRepaymentResponse>(Constants.AgreementURL + "calucateLayByRepayment?layByCalcRequest=" + requestquote);                
             }
@@ -112,7 +112,7 @@ namespace BelroRo
             {
                 // Same flow as RequestQuote, but with the extended request type, a different route
                 // and the query parameter name layByCalcExRequest.
-                string requestquote = BuildQuoteExtRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildQuoteExtRequest(request));
                 return await GetResponse<CalucateLayByRepaymentExResponse>(Constants.AgreementURL + "calucateLayByRepaymentExt?layByCalcExRequest=" + requestquote);
             }
             catch (Exception)
@@ -394,7 +394,7 @@ namespace BelroRo
             {
                 // A read-only check sent as a GET, with the serialized wrapper in the
                 // isDealerPaymentInDBRequest query parameter.
-                string requestquote = BuildIsPaymentInDBRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildIsPaymentInDBRequest(request));
                 return await GetResponse<DealerPaymentInDBResponse>(Constants.TransactionsURL + "IsDealerPaymentInDB?isDealerPaymentInDBRequest=" + requestquote);
             }
             catch (Exception)
@@ -422,7 +422,7 @@ namespace BelroRo
             {
                 // Fetches settlement figures with a GET; HTTP failures show GetResponse's dialog
                 // before null is returned.
-                string requestquote = BuildSettlementRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildSettlementRequest(request));
                 return await GetResponse<GetLayBySettlementResponse>(Constants.AgreementURL + "RequestSettlement?requestSettlementRequest=" + requestquote);
             }
             catch (Exception)
@@ -474,7 +474,7 @@ namespace BelroRo
             {
                 // Release details come back through GetResponse, with the request JSON in the
                 // layByReleaseRequest parameter.
-                string requestquote = BuildReleaseRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildReleaseRequest(request));
                 return await GetResponse<GetLayByReleaseResponse>(Constants.AgreementURL + "RequestRelease?layByReleaseRequest=" + requestquote);
             }
             catch (Exception)
@@ -499,7 +499,7 @@ namespace BelroRo
             try
             {
                 // Statement request JSON goes in the layByStatementRequest parameter of a GET.
-                string requestquote = BuildStatementRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildStatementRequest(request));
                 return await GetResponse<GetLayByStatementResponse>(Constants.AgreementURL + "RequestStatement?layByStatementRequest=" + requestquote);
             }
             catch (Exception)
@@ -524,7 +524,7 @@ namespace BelroRo
             try
             {
                 // Cancel request JSON goes in the layByCancelRequest parameter of a GET.
-                string requestquote = BuildCancelRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildCancelRequest(request));
                 return await GetResponse<GetLayByCancelResponse>(Constants.AgreementURL + "RequestCancel?layByCancelRequest=" + requestquote);
             }
             catch (Exception)
@@ -550,7 +550,7 @@ namespace BelroRo
             {
                 // Although it changes data on the server, this call goes through GetResponse as a
                 // GET like the read requests, so its failures also show a dialog.
-                string requestquote = BuildUpdateCancelledRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildUpdateCancelledRequest(request));
                 return await GetResponse<UpdateLayByCancelledResponse>(Constants.AgreementURL + "UpdateCancelled?updateCancellationRequest=" + requestquote);
             }
             catch (Exception)
@@ -576,7 +576,7 @@ namespace BelroRo
             {
                 // The route requested is RequestDebtorsReport with the debtorsReportRequest
                 // parameter, whatever the wrapper's own name.
-                string requestquote = BuildDebtorsReportRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildDebtorsReportRequest(request));
                 return await GetResponse<GetDebtorsReportResponse>(Constants.AgreementURL + "RequestDebtorsReport?debtorsReportRequest=" + requestquote);
             }
             catch (Exception)
@@ -602,7 +602,7 @@ namespace BelroRo
             {
                 // Maps the balance request to the RequestBranchPaymentAnalysis route; the response
                 // type is the branch payment balance type.
-                string requestquote = BuildBranchPaymentBalanceRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildBranchPaymentBalanceRequest(request));
                 return await GetResponse<GetBranchPaymentBalanceResponse>(Constants.AgreementURL + "RequestBranchPaymentAnalysis?branchPaymentAnalysisRequest=" + requestquote);
             }
             catch (Exception)
@@ -628,7 +628,7 @@ namespace BelroRo
             {
                 // Maps the creditor request to the RequestBranchCreditorAnalysis route with the
                 // branchCreditorAnalysisRequest parameter.
-                string requestquote = BuildBranchCreditorBalanceRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildBranchCreditorBalanceRequest(request));
                 return await GetResponse<GetBranchCreditorBalanceResponse>(Constants.AgreementURL + "RequestBranchCreditorAnalysis?branchCreditorAnalysisRequest=" + requestquote);
             }
             catch (Exception)
@@ -654,7 +654,7 @@ namespace BelroRo
             {
                 // Maps the non-payer request to the general RequestPaymentAnalysis route with the
                 // paymentAnalysisRequest parameter.
-                string requestquote = BuildNonPayerPaymentAnalysisRequest(request);
+                string requestquote = Uri.EscapeDataString(BuildNonPayerPaymentAnalysisRequest(request));
                 return await GetResponse<GetPaymentAnalysisResponse>(Constants.AgreementURL + "RequestPaymentAnalysis?paymentAnalysisRequest=" + requestquote);
             }
             catch (Exception)

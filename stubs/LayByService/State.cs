@@ -241,6 +241,7 @@ public class State
             text.AppendLine($"{p.PaymentDate:yyyy-MM-dd} {p.PaymentType} {p.PaymentAmount:0.00} balance {balance:0.00}");
         }
         text.AppendLine($"Status {a.Status}, balance {Math.Round(balance, 2):0.00}");
+        if (a.CancelReason != null) text.AppendLine($"Cancellation requested: {a.CancelReason}");
         return new GetLayByStatementResponse { statement = Encoding.UTF8.GetBytes(text.ToString()) };
     }
 

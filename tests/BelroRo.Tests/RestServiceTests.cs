@@ -105,6 +105,15 @@ namespace BelroRo.Tests
         }
 
         [Fact]
+        public void RequestTextWithQueryCharactersReachesTheService()
+        {
+            var id = NewAgreement(2000, 200).LBAgreement.LayById;
+            Assert.NotNull(UI.Run(() => RestService.RequestCancel(new GetLayByCancelRequest { ApiKey = Key, LayById = id, Reason = "Price & terms + #2" })).layByCancel);
+            var statement = UI.Run(() => RestService.RequestStatement(new GetLayByStatementRequest { ApiKey = Key, LayById = id })).statement;
+            Assert.Contains("Cancellation requested: Price & terms + #2", Encoding.UTF8.GetString(statement));
+        }
+
+        [Fact]
         public void DebtorsReportFiltersByDateStatusAndDealer()
         {
             var request = new GetDebtorsReportRequest { ApiKey = Key, DateFrom = new DateTime(2026, 8, 1), DateTo = new DateTime(2026, 10, 31) };
