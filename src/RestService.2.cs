@@ -26,7 +26,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildQuoteRequest(request);
+                String JSon = Uri.EscapeDataString(BuildQuoteRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "calucateLayByRepayment?layByCalcRequest=" + JSon;
@@ -245,7 +245,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildIsPaymentInDBRequest(request);
+                String JSon = Uri.EscapeDataString(BuildIsPaymentInDBRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.TransactionsURL +"IsDealerPaymentInDB?isDealerPaymentInDBRequest=" + JSon;
@@ -278,7 +278,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildSettlementRequest(request);
+                String JSon = Uri.EscapeDataString(BuildSettlementRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestSettlement?requestSettlementRequest=" + JSon;
@@ -345,7 +345,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildReleaseRequest(request);
+                String JSon = Uri.EscapeDataString(BuildReleaseRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestRelease?layByReleaseRequest=" + JSon;
@@ -378,7 +378,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildStatementRequest(request);
+                String JSon = Uri.EscapeDataString(BuildStatementRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestStatement?layByStatementRequest=" + JSon;
@@ -411,7 +411,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildCancelRequest(request);
+                String JSon = Uri.EscapeDataString(BuildCancelRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestCancel?layByCancelRequest=" + JSon;
@@ -444,7 +444,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildUpdateCancelledRequest(request);
+                String JSon = Uri.EscapeDataString(BuildUpdateCancelledRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "UpdateCancelled?updateCancellationRequest=" + JSon;
@@ -478,7 +478,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildDebtorsReportRequest(request);
+                String JSon = Uri.EscapeDataString(BuildDebtorsReportRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestDebtorsReport?debtorsReportRequest=" + JSon;
@@ -510,7 +510,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildBranchPaymentBalanceRequest(request);
+                String JSon = Uri.EscapeDataString(BuildBranchPaymentBalanceRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestBranchPaymentAnalysis?branchPaymentAnalysisRequest=" + JSon;
@@ -543,7 +543,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildBranchCreditorBalanceRequest(request);
+                String JSon = Uri.EscapeDataString(BuildBranchCreditorBalanceRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestBranchCreditorAnalysis?branchCreditorAnalysisRequest=" + JSon;
@@ -576,7 +576,7 @@ namespace BelroRo
             try
             {
                 // Serialize the Request into Json
-                String JSon = BuildNonPayerPaymentAnalysisRequest(request);
+                String JSon = Uri.EscapeDataString(BuildNonPayerPaymentAnalysisRequest(request));
 
                 // Add JSon to weburl
                 string webUrl = Constants.AgreementURL + "RequestPaymentAnalysis?paymentAnalysisRequest=" + JSon;
@@ -616,7 +616,7 @@ namespace BelroRo
                 String encodedJson = Uri.EscapeDataString(JSon);
 
                 // Add JSon to weburl
-                string webUrl = $"https://localhost:44388/api/branch/RequestBranchUserList?getBranchUserInfoRequest={encodedJson}";
+                string webUrl = $"{Constants.BranchURL}RequestBranchUserList?getBranchUserInfoRequest={encodedJson}";
                 GetBranchSalesPersonsResponse responseMessage = await GetResponse<GetBranchSalesPersonsResponse>(webUrl);
 
                 // Exit
@@ -646,7 +646,7 @@ namespace BelroRo
             {
                 string json = BuildLeadHandoverRequest(request);
                 string encodedJson = Uri.EscapeDataString(json);
-                string webUrl = $"https://localhost:44388/api/aitask/SubmitLeadHandover?leadHandoverRequest={encodedJson}";
+                string webUrl = $"{Constants.AITaskURL}SubmitLeadHandover?leadHandoverRequest={encodedJson}";
 
                 // Unlike the other requests, this method has no try/catch, so an exception thrown
                 // while building or escaping the JSON reaches the caller. Failures inside
@@ -679,7 +679,7 @@ namespace BelroRo
                 String encodedJson = Uri.EscapeDataString(JSon);
 
                 // Add JSon to weburl
-                string webUrl = $"https://localhost:44388/api/aitask/GetTaskStatus?taskStatusRequest={encodedJson}";
+                string webUrl = $"{Constants.AITaskURL}GetTaskStatus?taskStatusRequest={encodedJson}";
                 GetTaskStatusResponse responseMessage = await GetResponse<GetTaskStatusResponse>(webUrl);
 
                 // Exit
@@ -713,7 +713,7 @@ namespace BelroRo
                 String encodedJson = Uri.EscapeDataString(JSon);
 
                 // Add JSon to weburl
-                string webUrl = $"https://localhost:44388/api/aitask/UpdateTaskStatus?updateTaskStatusRequest={encodedJson}";
+                string webUrl = $"{Constants.AITaskURL}UpdateTaskStatus?updateTaskStatusRequest={encodedJson}";
                 UpdateTaskStatusResponse responseMessage = await GetResponse<UpdateTaskStatusResponse>(webUrl);
 
                 // Exit

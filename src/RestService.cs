@@ -681,10 +681,9 @@ namespace BelroRo
                 // Uri.EscapeDataString percent-encodes the JSON so braces, quotes and colons
                 // survive in the query string; {"a":1} becomes %7B%22a%22%3A1%7D.
                 string requestquote = Uri.EscapeDataString(BuildBranchSalesPersonRequest(request));
-                // Uses a full fixed address instead of a Constants base URL, so changing the
-                // Constants values does not move this call.
+                // The branch routes have their own base URL in Constants.
                 return await GetResponse<GetBranchSalesPersonsResponse>(
-                    $"https://localhost:44388/api/branch/RequestBranchUserList?getBranchUserInfoRequest={requestquote}");
+                    $"{Constants.BranchURL}RequestBranchUserList?getBranchUserInfoRequest={requestquote}");
             }
             catch (Exception)
             {
@@ -715,7 +714,7 @@ namespace BelroRo
                 string requestquote = Uri.EscapeDataString(response);
                 // The request goes through GetResponse, which creates its own HttpClient with the
                 // 90 second timeout.
-                return await GetResponse<LeadHandoverRequestResponse>($"https://localhost:44388/api/aitask/SubmitLeadHandover?leadHandoverRequest={requestquote}");
+                return await GetResponse<LeadHandoverRequestResponse>($"{Constants.AITaskURL}SubmitLeadHandover?leadHandoverRequest={requestquote}");
             }
         }
 
@@ -739,7 +738,7 @@ namespace BelroRo
                 // GetResponse's dialog and give null.
                 string requestquote = Uri.EscapeDataString(BuildTaskStatusRequest(request));
                 return await GetResponse<GetTaskStatusResponse>(
-                    $"https://localhost:44388/api/aitask/GetTaskStatus?taskStatusRequest={requestquote}");
+                    $"{Constants.AITaskURL}GetTaskStatus?taskStatusRequest={requestquote}");
             }
             catch (Exception)
             {
@@ -767,7 +766,7 @@ namespace BelroRo
                 // updateTaskStatusRequest parameter.
                 string requestquote = Uri.EscapeDataString(BuildUpdateTaskStatusRequest(request));
                 return await GetResponse<UpdateTaskStatusResponse>(
-                    $"https://localhost:44388/api/aitask/UpdateTaskStatus?updateTaskStatusRequest={requestquote}");
+                    $"{Constants.AITaskURL}UpdateTaskStatus?updateTaskStatusRequest={requestquote}");
             }
             catch (Exception)
             {

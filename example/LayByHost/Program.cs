@@ -47,6 +47,8 @@ namespace LayByHost
             Constants.TransactionsURL = url + "/api/transactions/";
             Constants.SettlementsURL = url + "/api/settlements/";
             Constants.DealersURL = url + "/api/dealers/";
+            Constants.BranchURL = url + "/api/branch/";
+            Constants.AITaskURL = url + "/api/aitask/";
             Constants.AuthsURL = url + "/api/auth/login";
             Constants.BaseApiUrl = url + "/api/test/secure";
         }

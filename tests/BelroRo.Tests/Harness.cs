@@ -35,8 +35,6 @@ namespace BelroRo.Tests
         public static void Start()
         {
             if (process != null) return;
-            try { var fixedPort = new TcpListener(IPAddress.Loopback, 44388); fixedPort.Start(); fixedPort.Stop(); }
-            catch (SocketException) { throw new InvalidOperationException("Port 44388 is in use: stop the lay-by service that is running (pkill -f LayByService.dll)."); }
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -46,8 +44,7 @@ namespace BelroRo.Tests
             File.Copy(Path.Combine(dir, "seed.json"), seed, true);
             Url = "http://127.0.0.1:" + port;
             process = Process.Start(new ProcessStartInfo("dotnet",
-                $"\"{Path.Combine(dir, "bin", "Debug", "net10.0", "LayByService.dll")}\" --seed \"{seed}\" --urls \"{Url};https://localhost:44388\" " +
-                $"--Kestrel:Certificates:Default:Path=\"{Path.Combine(dir, "cert", "localhost.pfx")}\" --Kestrel:Certificates:Default:Password=layby")
+                $"\"{Path.Combine(dir, "bin", "Debug", "net10.0", "LayByService.dll")}\" --seed \"{seed}\" --urls \"{Url}\"")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             process.OutputDataReceived += (s, e) => { };
             process.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(e.Data); };
