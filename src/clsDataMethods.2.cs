@@ -339,9 +339,10 @@ namespace BelroRo
                                 false, false, false, 0, 0, false, 0, Convert.ToDecimal(Math.Round(item.Amount,2)), false, 0, 0, 0, 0, false);
                     }
                 }//enumeration
+                // Every row has been through the three steps.
+                Processed = true;
             }
 
-            // Processed is never set, so this method always returns false.
             return Processed;
         }
 

@@ -312,10 +312,8 @@ namespace BelroRo
                     string NewDisbursementNo = NextDBPoolNumber[0].ToString();
                     int PoolID = Convert.ToInt32(NextDBPoolNumber[1].ToString());
 
-                    // The total covers every line passed in, verified or not, and is Amount minus
-                    // Balance rounded to two places. For example, lines of 500.00 with balance
-                    // 120.00 and 300.00 with balance 0 give a disbursement of 680.00.
-                    TotalAmount = Math.Round(XMLReconPaymentLinesVerified.Sum(x => x.Amount) - XMLReconPaymentLinesVerified.Sum(x => x.Balance), 2);
+                    // The total is set after the loop, from the remittances actually made.
+                    TotalAmount = 0;
 
                     CashDisb cashdisb = new CashDisb();
                     cashdisb.DisbAmount = (decimal)TotalAmount;
@@ -332,8 +330,7 @@ namespace BelroRo
                         // This looks up the payable with the same supplier, reference, date and
                         // OtherCredit test that VerifyPayments used, so a line verified there
                         // should find its row here. If no row is found, the line gets no
-                        // remittance and no carry-forward, but its amount is still counted in
-                        // TotalAmount.
+                        // remittance and no carry-forward, and is not counted in TotalAmount.
                         AccountsPayable ap = ctx.AccountsPayables.FirstOrDefault(x => x.SupplierNumber == SupplierNumber && x.SupInvNo.Trim() == item.LayByNumber.Replace("LB", "").Trim() &&
                                                x.SupInvDate.Date == item.TransactionDate.Date && (decimal)x.OtherCredit == (decimal)Math.Round(item.Amount, 2));
 
@@ -406,6 +403,12 @@ namespace BelroRo
 
                     }
 
+                    // The total covers the verified lines whose payable was found, each at Amount
+                    // less Balance. For example, lines of 500.00 with balance 120.00 and 300.00
+                    // with balance 0 give a disbursement of 680.00.
+                    TotalAmount = Math.Round((double)cashdisbpaylines.Sum(x => x.RemitAmount), 2);
+                    cashdisb.DisbAmount = (decimal)TotalAmount;
+
                     ctx.CashDisbPays.InsertAllOnSubmit(cashdisbpaylines);
                     ctx.SubmitChanges();
 
@@ -425,9 +428,9 @@ namespace BelroRo
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -503,9 +506,9 @@ namespace BelroRo
                     Customers.RefreshCustomerAgeing(CustomerNumber);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
 

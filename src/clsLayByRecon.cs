@@ -331,7 +331,7 @@ namespace BelroRo
             try
             {
                 // Each SubmitChanges below commits on its own, so changes submitted before a later
-                // step throws remain saved; the catch ends the method without rethrowing.
+                // step throws remain saved; the catch passes the error on to the caller.
                 using (MelvinixDataContext db = new MelvinixDataContext())
                 {
                     // The pool is checked before a number is drawn from it.
@@ -344,17 +344,19 @@ namespace BelroRo
                     string CashDisbNumber = numbersCD[0].ToString();
                     int PrefixPoolIDCD = Convert.ToInt32(numbersCD[1].ToString());
 
-                    double Amount = Math.Round(XMLReconPaymentLinesVerified.Sum(x => x.Amount) - XMLReconPaymentLinesVerified.Sum(x => x.Balance), 2);
+                    // The total is set after the loop, from the remittances actually made.
+                    double Amount = 0;
                     // This insert is only queued; it is saved by the first SubmitChanges inside
                     // the loop, or by the one after the loop if no payable matches.
-                    db.CashDisbs.InsertOnSubmit(new CashDisb
+                    CashDisb cashDisb = new CashDisb
                     {
                         DisbAmount = (decimal)Amount,
                         DisbDate = DateTime.Now,
                         DisbursementNo = CashDisbNumber,
                         PaymentNumber = ReconRef,
                         SupplierNumber = SupplierNumber,
-                    });
+                    };
+                    db.CashDisbs.InsertOnSubmit(cashDisb);
 
                     List<CashDisbPay> lines = new List<CashDisbPay>();
 
@@ -431,6 +433,11 @@ namespace BelroRo
                         }
                     }
 
+                    // The header and the contra journal carry the total remitted: verified lines
+                    // whose payable was found, each at its amount less its balance.
+                    Amount = Math.Round((double)lines.Sum(x => x.RemitAmount), 2);
+                    cashDisb.DisbAmount = (decimal)Amount;
+
                     // All remittance rows for this disbursement are saved together with any
                     // still-pending changes.
                     db.CashDisbPays.InsertAllOnSubmit(lines);
@@ -448,9 +455,9 @@ namespace BelroRo
                     SupplierLINQ.RefreshSupplierAgeing(SupplierNumber);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -530,9 +537,9 @@ namespace BelroRo
                     Customers.RefreshCustomerAgeing(CustomerNumber);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
     }

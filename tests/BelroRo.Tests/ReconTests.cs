@@ -30,10 +30,10 @@ namespace BelroRo.Tests
             using (var db = new MelvinixDataContext())
             {
                 Assert.True(db.AccountsPayables.Single(x => x.SupInvNo == "1001").PaidInFull);
-                // The disbursement carries the statement's total, unverified lines included.
-                Assert.Equal(3699m, db.CashDisbs.Single().DisbAmount);
+                // The disbursement and its contra carry the remitted line alone, not the unverified one.
+                Assert.Equal(2700m, db.CashDisbs.Single().DisbAmount);
                 Assert.Equal("1001", db.CashDisbPays.Single().SupInvNo);
-                Assert.Single(db.SupplierJournals.Where(x => x.JournalDesc == "Contra Payment" && x.RefInv == "RC-100"));
+                Assert.Equal(2700, db.SupplierJournals.Single(x => x.JournalDesc == "Contra Payment" && x.RefInv == "RC-100").Amount);
             }
             Assert.False(VerifyPayments(lines, "PF001")[0].Verified);
         }
@@ -50,6 +50,17 @@ namespace BelroRo.Tests
                 Assert.False(db.AccountsPayables.Single(x => x.SupInvNo == "1002" && x.OtherCredit == 350m).PaidInFull);
                 Assert.Single(db.SupplierJournals.Where(x => x.Reference == "1002" && x.Amount == -350));
             }
+        }
+
+        [Fact]
+        public void APostingFailureReachesTheCaller()
+        {
+            var payments = VerifyPayments(Lines<XMLReconLine>("Payments", "XMLReconLine", ("LB1001", 2700, "2026-09-15")), "PF001");
+            var agreements = VerifyAgreements(Lines<XMLReconLine>("Agreements", "XMLReconLine", ("LB1001", 2700, "2026-09-15")), "LBDEBT");
+            // The host's data can no longer be written: a folder stands where its file was.
+            HostData.DataFile = System.IO.Path.GetTempPath();
+            Assert.ThrowsAny<Exception>(() => ProcessSupplierTransactions(payments, "PF001", "LBDEBT", "RC-300"));
+            Assert.ThrowsAny<Exception>(() => ProcessDebtorTransactions(agreements, new List<XMLReconLine>(), "LBDEBT", "RC-300"));
         }
 
         [Fact]
