@@ -37,12 +37,12 @@ namespace BelroRo
             Unmapped
         }
 
-        // The handlers record the page and the debtor filter chosen; nothing reads them yet.
+        // The handlers record the page, the debtor filter and the row last touched; nothing reads them yet.
 #pragma warning disable CS0414
         SelectedReport Rep = SelectedReport.Agreements;
         DebtorBalanceFilter debtorsbalanceFilter = DebtorBalanceFilter.All;
-#pragma warning restore CS0414
         int SelectedRow = 0;
+#pragma warning restore CS0414
 
         // The date range controls ctrlReports_Load puts into the agreements, loyalty and payment
         // analysis pages.
@@ -441,17 +441,16 @@ namespace BelroRo
         //view customer
         private void bbtnViewPaymentCust_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            // SelectedRow is shared with the agreement grid, so it holds the handle of whichever
-            // grid was clicked last.
-            string CustomerNumber = gvDebtorsRep.GetRowCellValue(SelectedRow, "CustomerNumber").ToString();
+            // The row is this grid's own focused row; SelectedRow is shared with the agreement grid.
+            string CustomerNumber = gvDebtorsRep.GetRowCellValue(gvDebtorsRep.FocusedRowHandle, "CustomerNumber").ToString();
             clsFormView.ViewCustomer(CustomerNumber);
         }
 
         //reset selected row
         private void gvDebtorsRep_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            // Focus changes, cell clicks and row clicks all update SelectedRow, so the view
-            // buttons act on the row the user last touched in this grid.
+            // Focus changes, cell clicks and row clicks all update SelectedRow, the row the user
+            // last touched in either grid; the view buttons read their own grid's focused row.
             SelectedRow = e.FocusedRowHandle;
         }
 
@@ -482,7 +481,7 @@ namespace BelroRo
         //view customer
         private void bbtnViewAgreement_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            string CustomerNumber = gvAgreement.GetRowCellValue(SelectedRow, "CustomerNumber").ToString();
+            string CustomerNumber = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "CustomerNumber").ToString();
             clsFormView.ViewCustomer(CustomerNumber);
         }
 
@@ -505,11 +504,11 @@ namespace BelroRo
 
         private void bbtnViewInvoice_Click(object sender, EventArgs e)
         {
-            // Rows whose invoice is "NONE" or "0" have no invoice to open, so nothing happens for
-            // them.
-            object retVal = gvAgreement.GetRowCellValue(SelectedRow, "InvoiceNumber");
+            // Rows whose invoice is empty, "NONE" or "0" have no invoice to open, so nothing
+            // happens for them, nor with no row focused.
+            object retVal = gvAgreement.GetRowCellValue(gvAgreement.FocusedRowHandle, "InvoiceNumber");
 
-            if (retVal.ToString() != "NONE" && retVal.ToString() != "0")
+            if (retVal != null && retVal.ToString() != "NONE" && retVal.ToString() != "0")
             {
                 clsFormView.ViewInvoice(retVal.ToString());
             }
@@ -607,7 +606,8 @@ namespace BelroRo
         {
             // One day is added to the selected date's date part, so all of the chosen day is
             // included; for example 31 March at any time gives 1 April 00:00. It relies on
-            // branchBalances having been loaded first.
+            // branchBalances having been loaded first, so nothing is done while they are loading.
+            if (bgwBranchBalances.IsBusy) return;
             DateAt = Convert.ToDateTime(deLastBalanceAt.EditValue.ToString()).Date.AddDays(1);
 
             //Valid dataset

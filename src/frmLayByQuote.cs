@@ -149,6 +149,9 @@ namespace BelroRo
 
             LR.Deposit = Dep;
             bsLayByCalcRequest.ResetBindings(true);
+            // The reset above raises the deposit's EditValueChanged; the deposit counts as typed only
+            // while it is a typed one kept above the minimum.
+            ChangeByText = Dep > Math.Round(InvAmt * DPer / 100, 2);
         }
         private void btnCloseInvForm_Click(object sender, EventArgs e)
         {
@@ -190,7 +193,8 @@ namespace BelroRo
                 }
                 else
                 {
-                    Resp.LBDetail.PFInvoice = Resp.LBDetail.PFInvoice - 100;
+                    // The LayBy amount is shown without the service's fixed fee.
+                    Resp.LBDetail.PFInvoice = Resp.LBDetail.PFInvoice - Resp.LBDetail.XFee;
 
                     bsCalucateLayByRepaymentResponse.DataSource = Resp;
                     // The schedule grid reads the AList member of this detail through bsAList.

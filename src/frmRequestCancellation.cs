@@ -136,7 +136,10 @@ namespace BelroRo
                 Crequest.LayById = LayById;
                 Crequest.ByUser = melvinix.PubClass.PUserName;
                 CResp = new UpdateLayByCancelledResponse();
+                // No second cancellation can start while the service is answering.
+                btnRelease.Enabled = false;
                 CResp = await UpdateCancelled();
+                btnRelease.Enabled = true;
                 if (CResp == null) { XtraMessageBox.Show("Error", "LayBy", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
                 else if (CResp.CallStatusFlag == CallStatusFlag.Failure) { XtraMessageBox.Show(CResp.Message, "Failure", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
@@ -157,7 +160,7 @@ namespace BelroRo
                 LBA.TransCancelled = true;
                 LBA.TransCancelDate = DateTime.Now;
                 FDB.SubmitChanges();
-                // Hiding both buttons stops a second click from cancelling again and posting
+                // Hiding both buttons stops a later click from cancelling again and posting
                 // duplicate journal pairs.
                 btnRelease.Visible = false;
                 btnTakePayment.Visible = false;

@@ -63,6 +63,8 @@ namespace BelroRo
             // Takes the request from the binding source, so an Id typed on screen replaces the one
             // passed in.
             request = (RestClasses.GetLayBySettlementRequest)bsGetLayBySettlementRequest.Current;
+            // Accept is offered again only for a settlement this lookup returns.
+            btnAccept.Visible = false;
             Resp = new RestClasses.GetLayBySettlementResponse();
             Resp = await GetSettlement();
             // A null response is treated as a failed call and nothing is shown or enabled.
@@ -84,7 +86,8 @@ namespace BelroRo
 
             bsLayBySettlement.DataSource = Resp.layBySettlement;
             // Accept appears only after a successful settlement lookup, so Resp.layBySettlement is
-            // filled before Accept can run.
+            // filled before Accept can run, and settles the lay-by it was looked up for.
+            LayById = request.LayById;
             btnAccept.Visible = true;
         }
         
@@ -237,8 +240,9 @@ namespace BelroRo
                         PaymentTaken = true;
                         
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        XtraMessageBox.Show(ex.Message, "LayBy", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {

@@ -85,11 +85,12 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
+                bool changed = !Equals(editValue, value);
                 editValue = value;
                 showing = true;
                 Text = Properties.DisplayFormat.Format(value);
                 showing = false;
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                if (changed) EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

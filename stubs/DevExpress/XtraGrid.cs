@@ -271,9 +271,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.RowIndex < 0) return;
                 var column = e.ColumnIndex >= 0 ? grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+                // A click on a cell's button goes to the button alone, not to the row.
+                if (column?.ColumnEdit is RepositoryItemButtonEdit button) { button.PerformClick(button); return; }
                 RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, e.RowIndex, column));
                 RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
-                (column?.ColumnEdit as RepositoryItemButtonEdit)?.PerformClick(column.ColumnEdit);
             };
             grid.CurrentCellChanged += (s, e) =>
             {
@@ -284,6 +285,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, row));
             };
         }
+
+        public int FocusedRowHandle => focused;
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {

@@ -85,6 +85,12 @@ namespace BelroRo.Tests
             Assert.NotNull(Opened("Customer C002"));
             ClickCell("gridControl1", 0, "InvoiceNumber");
             Assert.Contains("Hunting rifle", Opened("Invoice LB1001").Controls[0].Text);
+
+            // A row with no invoice opens nothing.
+            ((MelvinixDataLib.LayByAgreement)Grid("gridControl1").Rows[1].DataBoundItem).InvoiceNumber = null;
+            int open = Application.OpenForms.Count;
+            ClickCell("gridControl1", 1, "InvoiceNumber");
+            Assert.Equal(open, Application.OpenForms.Count);
         }
 
         [Fact]
@@ -135,8 +141,14 @@ namespace BelroRo.Tests
             Assert.Equal(rows.Count, preview.Controls.OfType<DataGridView>().Single().Rows.Count);
             Assert.Contains(string.Format("From: {0:d}", new DateTime(2026, 8, 1)), preview.Controls.OfType<Label>().Single().Text);
 
+            // The view button reads its own grid's focused row, though a row of the agreements grid was touched since.
+            ClickCell("gridControl4", 0, "TransactionDate");
+            Page("Agreements");
+            Load("btnLoadData", "bgwProcessAgreements", "gridControl1");
+            ClickCell("gridControl1", 1, "CreateDate");
+            Page("Payment Analysis");
             ClickCell("gridControl4", 0, "AgreementNumber");
-            Assert.NotNull(Opened("Customer " + ((RestClasses.DebtorReport)Grid("gridControl4").Rows[0].DataBoundItem).CustomerNumber));
+            Assert.NotNull(Opened("Customer " + rows[0].CustomerNumber));
         }
 
         [Fact]

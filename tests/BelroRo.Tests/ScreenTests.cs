@@ -39,6 +39,9 @@ namespace BelroRo.Tests
             var form = Open("quote");
             Type(Field<TextEdit>(form, "txtInvoiceAmount"), "1000");
             Assert.Equal(100.0, Field<TextEdit>(form, "txtDeposit").EditValue);
+            Type(Field<TextEdit>(form, "txtInvoiceAmount"), "900");
+            Assert.Equal(90.0, Field<TextEdit>(form, "txtDeposit").EditValue);
+            Type(Field<TextEdit>(form, "txtInvoiceAmount"), "1000");
             Field<RadioGroup>(form, "rgTerms").SelectedIndex = 1;
             Field<SimpleButton>(form, "simpleButton1").PerformClick();
             var detail = Field<BindingSource>(form, "bsLayByDetail");
@@ -53,6 +56,11 @@ namespace BelroRo.Tests
             UI.Answer(f => { if (f.Text != "LayBy Quotation") return false; f.Close(); return true; });
             Field<SimpleButton>(form, "btnPrint").PerformClick();
             Assert.Contains("LayBy Quotation", UI.Seen);
+
+            // A typed deposit above the minimum is kept when the invoice changes.
+            Type(Field<TextEdit>(form, "txtDeposit"), "300");
+            Type(Field<TextEdit>(form, "txtInvoiceAmount"), "800");
+            Assert.Equal(300.0, Field<TextEdit>(form, "txtDeposit").EditValue);
             form.Close();
         }
 
@@ -66,7 +74,9 @@ namespace BelroRo.Tests
         [Fact]
         public void SettlementIsPostedAndTheAgreementSettled()
         {
-            var form = Open("settlement", "1005", "C002");
+            // The lay-by typed on the screen is the one settled.
+            var form = Open("settlement", "1001", "C002");
+            Type(Field<TextEdit>(form, "txtLoanAppID"), "1005");
             Field<SimpleButton>(form, "btnGetSettlement").PerformClick();
             var accept = Field<SimpleButton>(form, "btnAccept");
             UI.Pump(() => accept.Visible);
@@ -79,6 +89,7 @@ namespace BelroRo.Tests
             {
                 var lb = db.LayByAgreements.Single(x => x.LayById == 1005);
                 Assert.True(lb.TransSettled == true && lb.TransItemReleased == true);
+                Assert.False(db.LayByAgreements.Single(x => x.LayById == 1001).TransSettled);
                 Assert.Equal(1995m, lb.SettlementAmount);
                 Assert.Equal(38m, lb.BonusAmount);
                 Assert.Single(db.SupplierJournals.Where(x => x.Reference == "1005" && x.Amount == -1995));
@@ -101,7 +112,9 @@ namespace BelroRo.Tests
             Assert.False(Field<SimpleButton>(form, "btnTakePayment").Visible);
             Assert.Equal("150.00", Field<TextEdit>(form, "textEdit1").Text);
             allow.PerformClick();
+            allow.PerformClick();
             UI.Pump(() => !allow.Visible);
+            Assert.Equal(new[] { "Cancel: Continue to cancel this agreement?" }, UI.Seen);
             using (var db = new MelvinixDataContext())
             {
                 Assert.True(db.LayByAgreements.Single(x => x.LayById == 1002).TransCancelled);
@@ -149,6 +162,28 @@ namespace BelroRo.Tests
                 settlement.Close();
             }
             finally { Constants.AgreementURL = url; }
+
+            // A second lookup that fails takes the offer to accept the first away.
+            var again = Open("settlement", "1001", "C001");
+            var accept = Field<SimpleButton>(again, "btnAccept");
+            Field<SimpleButton>(again, "btnGetSettlement").PerformClick();
+            UI.Pump(() => accept.Visible);
+            Type(Field<TextEdit>(again, "txtLoanAppID"), "4242");
+            Field<SimpleButton>(again, "btnGetSettlement").PerformClick();
+            UI.Pump(() => UI.Seen.Count == 4);
+            Assert.False(accept.Visible);
+
+            // A posting that fails is shown, and the payment is not taken.
+            Type(Field<TextEdit>(again, "txtLoanAppID"), "1001");
+            Field<SimpleButton>(again, "btnGetSettlement").PerformClick();
+            UI.Pump(() => accept.Visible);
+            HostData.Current.LayByAgreements.RemoveAll(x => x.LayById == 1001);
+            Pay();
+            accept.PerformClick();
+            UI.Pump(() => !accept.Visible);
+            Assert.StartsWith("LayBy: ", UI.Seen.Last());
+            Assert.False(((frmRequestSettlement)again).PaymentTaken);
+            again.Close();
         }
     }
 }
