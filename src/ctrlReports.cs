@@ -37,7 +37,8 @@ namespace BelroRo
             Unmapped
         }
 
-        // The handlers record the page, the debtor filter and the row last touched; nothing reads them yet.
+        // The handlers record the page, the debtor filter and the row last touched; nothing reads
+        // them yet.
 #pragma warning disable CS0414
         SelectedReport Rep = SelectedReport.Agreements;
         DebtorBalanceFilter debtorsbalanceFilter = DebtorBalanceFilter.All;

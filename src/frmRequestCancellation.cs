@@ -160,7 +160,7 @@ namespace BelroRo
                 LBA.TransCancelled = true;
                 LBA.TransCancelDate = DateTime.Now;
                 FDB.SubmitChanges();
-                // Hiding both buttons stops a later click from cancelling again and posting
+                // Hiding both buttons stops a second click from cancelling again and posting
                 // duplicate journal pairs.
                 btnRelease.Visible = false;
                 btnTakePayment.Visible = false;
