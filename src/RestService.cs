@@ -288,16 +288,16 @@ namespace BelroRo
             {
                 // A new client per call, with HttpClient's default 100 second timeout.
                 HttpClient client = new HttpClient();
-                StringContent contentx = new StringContent(Json, System.Text.Encoding.UTF8, "application/json");
+                StringContent content = new StringContent(Json, System.Text.Encoding.UTF8, "application/json");
                 // PostAsync by default buffers the whole response content before completing, so
                 // the body is already in memory when it is read below.
-                HttpResponseMessage responsex = await client.PostAsync(weburl, contentx);
+                HttpResponseMessage response = await client.PostAsync(weburl, content);
 
                 // Only exactly 200 is accepted; a 201 or 204 skips parsing and falls through to
                 // the final return null.
-                if (responsex.StatusCode == HttpStatusCode.OK)
+                if (response.StatusCode == HttpStatusCode.OK)
                 {
-                    string jsonString = responsex.Content.ReadAsStringAsync().Result;
+                    string jsonString = response.Content.ReadAsStringAsync().Result;
                     try
                     {
                         return JsonConvert.DeserializeObject<T>(jsonString);
@@ -703,19 +703,16 @@ namespace BelroRo
         /// <param name="request">The request.</param>
         public static async Task<LeadHandoverRequestResponse> SubmitLeadHandover(LeadHandoverRequest request)
         {
-            using (var client = new HttpClient())
-            {
-                // Serialization errors here are not caught in this method and reach the caller as
-                // exceptions; HTTP and parse failures are caught inside GetResponse and come back
-                // as null.
-                var response = BuildLeadHandoverRequest(request);
-                // Percent-encodes the JSON before it is placed in the leadHandoverRequest
-                // parameter.
-                string requestquote = Uri.EscapeDataString(response);
-                // The request goes through GetResponse, which creates its own HttpClient with the
-                // 90 second timeout.
-                return await GetResponse<LeadHandoverRequestResponse>($"{Constants.AITaskURL}SubmitLeadHandover?leadHandoverRequest={requestquote}");
-            }
+            // Serialization errors here are not caught in this method and reach the caller as
+            // exceptions; HTTP and parse failures are caught inside GetResponse and come back
+            // as null.
+            var json = BuildLeadHandoverRequest(request);
+            // Percent-encodes the JSON before it is placed in the leadHandoverRequest
+            // parameter.
+            string requestquote = Uri.EscapeDataString(json);
+            // The request goes through GetResponse, which creates its own HttpClient with the
+            // 90 second timeout.
+            return await GetResponse<LeadHandoverRequestResponse>($"{Constants.AITaskURL}SubmitLeadHandover?leadHandoverRequest={requestquote}");
         }
 
         /// <summary>Builds the lead handover request.</summary>
