@@ -179,14 +179,13 @@ namespace BelroRo
         /// </summary>
         public static string GetApiKey() 
         {
-            string aPIKey = $"";
+            string apiKey = "";
             using (var FDB = new MelvinixDataLib.MelvinixDataContext())
             {
-                var lBConfig = new MelvinixDataLib.LBConfig();
-                lBConfig = FDB.LBConfigs.FirstOrDefault();
-                aPIKey = lBConfig.APIKey;
+                var lBConfig = FDB.LBConfigs.FirstOrDefault();
+                apiKey = lBConfig.APIKey;
             }
-            return aPIKey;
+            return apiKey;
         }
 
         /// <summary>
@@ -196,34 +195,33 @@ namespace BelroRo
         /// </summary>
         public static List<MelvinixDataLib.LayByAgreement> GetLayByAgreements(DateTime DateFrom, DateTime DateTo, bool ByDate, AgreementFilterOptions AFO)
         {
-            List<MelvinixDataLib.LayByAgreement> AgreementList = new List<MelvinixDataLib.LayByAgreement>();
             var FDB = new MelvinixDataLib.MelvinixDataContext();
 
-            var txt = PredicateBuilder.True<MelvinixDataLib.LayByAgreement>();
+            var predicate = PredicateBuilder.True<MelvinixDataLib.LayByAgreement>();
             if (ByDate)
             {
                 // Both bounds are inclusive and compare full date-times. A DateTo with a zero time
                 // part therefore leaves out rows created later on that day.
-                txt = txt.And(I => I.CreateDate >= DateFrom && I.CreateDate <= DateTo);
+                predicate = predicate.And(I => I.CreateDate >= DateFrom && I.CreateDate <= DateTo);
             }
             // All falls to default and adds no status filter, so only the optional date range
             // applies.
             switch (AFO)
             {
                 case AgreementFilterOptions.Settled:
-                    txt = txt.And( I => I.TransSettled == true);
+                    predicate = predicate.And( I => I.TransSettled == true);
                     break;
                 case AgreementFilterOptions.Cancelled:
-                    txt = txt.And( I => I.TransCancelled == true);
+                    predicate = predicate.And( I => I.TransCancelled == true);
                     break;
                 case AgreementFilterOptions.Released:
-                    txt = txt.And( I => I.TransItemReleased == true);
+                    predicate = predicate.And( I => I.TransItemReleased == true);
                     break;
                 default:
                     break;
             }
 
-            var LayBys = FDB.LayByAgreements.Where(txt).OrderBy(x => x.CreateDate).ToList();
+            var LayBys = FDB.LayByAgreements.Where(predicate).OrderBy(x => x.CreateDate).ToList();
             return LayBys;
         }
         /// <summary>
@@ -232,29 +230,26 @@ namespace BelroRo
         /// </summary>
         public static List<MelvinixDataLib.LayByNotCancelledMB> GetLayByLoyalty(DateTime DateFrom, DateTime DateTo, bool ByDate)
         {
-            List<MelvinixDataLib.LayByNotCancelledMB> LayByList = new List<MelvinixDataLib.LayByNotCancelledMB>();
             var FDB = new MelvinixDataLib.MelvinixDataContext();
 
-            var txt = PredicateBuilder.True<MelvinixDataLib.LayByNotCancelledMB>();
+            var predicate = PredicateBuilder.True<MelvinixDataLib.LayByNotCancelledMB>();
             if (ByDate)
             {
-                txt = txt.And(I => I.CreateDate >= DateFrom && I.CreateDate <= DateTo);
+                predicate = predicate.And(I => I.CreateDate >= DateFrom && I.CreateDate <= DateTo);
             }
 
-            var LayBys = FDB.LayByNotCancelledMBs.Where(txt).OrderBy(x => x.CreateDate).ToList();
+            var LayBys = FDB.LayByNotCancelledMBs.Where(predicate).OrderBy(x => x.CreateDate).ToList();
             return LayBys;
         }
 
         /// <summary>
         /// Returns the TerminalID of the first MBConfigurations row. FirstOrDefault gives null when
-        /// the table is empty, which replaces the empty-string start value.
+        /// the table is empty.
         /// </summary>
         public static string GetMyBonusTerminalID()
         {
-            string Terminal = string.Empty;
             var myBonusDataContext = new MyBonusDataContext();
-            Terminal = myBonusDataContext.MBConfigurations.Select(x => x.TerminalID).FirstOrDefault();
-            return Terminal;
+            return myBonusDataContext.MBConfigurations.Select(x => x.TerminalID).FirstOrDefault();
         }
 
         /// <summary>
@@ -291,10 +286,9 @@ namespace BelroRo
                     // LBPayments will therefore not match.
                     var checkForItem = FDB.Payments.Where(x => x.Receipt_Number.Trim() == item.ReceiptNumber).Any();
                     if (checkForItem) { item.TransactionCompleted = true; }
-                    var request = new DealerPaymentInDBRequest();
                     // Dealer ID 0 is sent together with the lay-by ID and the LBPayments record
                     // ID, so each instalment is checked separately.
-                    request = RestService.CreatePaymentInDBRequest(0, item.LayByID, item.RecordId);
+                    var request = RestService.CreatePaymentInDBRequest(0, item.LayByID, item.RecordId);
                     item.IsInPF = await CheckPayment(request);
 
                 }
@@ -306,8 +300,7 @@ namespace BelroRo
         /// </summary>
         private static async Task<bool> CheckPayment(DealerPaymentInDBRequest request) 
         {
-            var response = new DealerPaymentInDBResponse();
-            response = await RestService.RequestIsPaymentInDB(request);
+            var response = await RestService.RequestIsPaymentInDB(request);
             return response.PaymentIsInDB;
         }
 
@@ -323,8 +316,7 @@ namespace BelroRo
             bool Processed = false;
             using (var FDB = new MelvinixDataLib.MelvinixDataContext())
             {
-                var lBConfig = new MelvinixDataLib.LBConfig();
-                lBConfig = FDB.LBConfigs.FirstOrDefault();
+                var lBConfig = FDB.LBConfigs.FirstOrDefault();
 
                 // Creditor account taken from the first LBConfig row. Every supplier journal and
                 // accounts-payable entry below is posted against it.
@@ -345,7 +337,7 @@ namespace BelroRo
                             var transactionCash = FDB.Payments.Where(x => x.User.Trim() == item.ByUser.Trim()).Select(x => x.CashDrawer).FirstOrDefault();
                             // Any exception while inserting this row is caught and nothing is
                             // inserted for it. The remote and creditor steps still run.
-                            MelvinixDataLib.FinancialDLLinq.InsertCustPayment(item.LayByID.ToString(), item.JournalDate, item.Client, laybyCustDetails, "", "", item.ByUser, item.Amount, 0, 0, Convert.ToDouble(item.Amount), 0, Convert.ToSingle(0), Convert.ToDouble(0), item.ReceiptNumber, 0, "Lay-by Payment", Convert.ToDouble(0), transactionTill, transactionCash, "0", Convert.ToDouble(0), "", "NA");
+                            MelvinixDataLib.FinancialDLLinq.InsertCustPayment(item.LayByID.ToString(), item.JournalDate, item.Client, laybyCustDetails, "", "", item.ByUser, item.Amount, 0, 0, item.Amount, 0, Convert.ToSingle(0), Convert.ToDouble(0), item.ReceiptNumber, 0, "Lay-by Payment", Convert.ToDouble(0), transactionTill, transactionCash, "0", Convert.ToDouble(0), "", "NA");
                         }
                         catch (Exception)
                         {
@@ -353,26 +345,25 @@ namespace BelroRo
                     }
                     if (!item.IsInPF) 
                     {
-                        var request = new DealerPayment();
-                        request.DealerID = 0;
-                        request.LayByID = item.LayByID;
+                        var payment = new DealerPayment();
+                        payment.DealerID = 0;
+                        payment.LayByID = item.LayByID;
                         // Rounded to two places before posting. For example, 150.456 becomes
                         // 150.46, which is the same figure the supplier journal uses.
-                        request.PaymentAmount = Convert.ToDouble(Math.Round(item.Amount, 2));
-                        request.PaymentDate = item.JournalDate;
-                        request.PaymentType = "Payment";
-                        request.RecordID = item.RecordId;
+                        payment.PaymentAmount = Math.Round(item.Amount, 2);
+                        payment.PaymentDate = item.JournalDate;
+                        payment.PaymentType = "Payment";
+                        payment.RecordID = item.RecordId;
 
-                        var request2 = new DealerPaymentRequest();
-                        request2 = RestService.CreateDealerPaymentRequest(request);
-                        await PostPayment(request2);
+                        var request = RestService.CreateDealerPaymentRequest(payment);
+                        await PostPayment(request);
                     }
                     // The supplier journal is only written if none with the same account, negated
                     // amount, date, lay-by reference, client and "PeerFin" reason exists. Running
                     // the method again therefore does not post the same payment twice. For
                     // example, amount 150.456 is matched and posted as -150.46.
                     if (!FDB.SupplierJournals.Where(x => x.Supplier == CreditorsAccNumber &&
-                                           x.Amount == Convert.ToDouble(Math.Round(item.Amount, 2) * -1) &&
+                                           x.Amount == Math.Round(item.Amount, 2) * -1 &&
                                            x.JournalDate.Value.Date == item.JournalDate.Date &&
                                            x.Reference == item.LayByID.ToString() &&
                                            x.RefInv == item.Client.Trim() &&
@@ -381,8 +372,8 @@ namespace BelroRo
                         // The supplier journal takes the negated amount, while the
                         // accounts-payable row below takes the positive rounded amount as a
                         // decimal.
-                        MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(CreditorsAccNumber, "Lay-by Payment", item.LayByID.ToString(), Convert.ToDouble(Math.Round(item.Amount, 2) * -1), item.Client.Trim(), item.JournalDate, true, "PeerFin", "Lay-by Payment", 0, item.ByUser, false);
-                        MelvinixDataLib.FinancialDLLinq.InsertAccPayable(CreditorsAccNumber, item.LayByID.ToString(), item.JournalDate, item.Client.Trim(), item.JournalDate, item.LayByID.ToString(), item.JournalDate, 0, 0, 0, item.JournalDate, item.JournalDate, item.JournalDate, "", false, false, false, 0, 0, false, 0, Convert.ToDecimal(Convert.ToDouble(Math.Round(item.Amount, 2))), false, 0, 0, 0, 0, false);
+                        MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(CreditorsAccNumber, "Lay-by Payment", item.LayByID.ToString(), Math.Round(item.Amount, 2) * -1, item.Client.Trim(), item.JournalDate, true, "PeerFin", "Lay-by Payment", 0, item.ByUser, false);
+                        MelvinixDataLib.FinancialDLLinq.InsertAccPayable(CreditorsAccNumber, item.LayByID.ToString(), item.JournalDate, item.Client.Trim(), item.JournalDate, item.LayByID.ToString(), item.JournalDate, 0, 0, 0, item.JournalDate, item.JournalDate, item.JournalDate, "", false, false, false, 0, 0, false, 0, Convert.ToDecimal(Math.Round(item.Amount, 2)), false, 0, 0, 0, 0, false);
                     }
                 }
                 // Every row has been through the three steps, so the caller reloads the list.
@@ -396,8 +387,7 @@ namespace BelroRo
         /// </summary>
         private static async Task<bool> PostPayment(DealerPaymentRequest request) 
         {
-            var response = new DealerPaymentResponse();
-            response = await RestService.RequestDealerPayment(request);
+            var response = await RestService.RequestDealerPayment(request);
             return response.CallStatusFlag == CallStatusFlag.Success;
         }
 
@@ -411,7 +401,6 @@ namespace BelroRo
         {
             List<DebtorReport> debtorReports = new List<DebtorReport>();
             var request = new GetDebtorsReportRequest();
-            var response = new GetDebtorsReportResponse();
             request.ApiKey = GetApiKey();
             request.AllBranches = false;
             request.DealerID = 0;
@@ -419,8 +408,7 @@ namespace BelroRo
             request.DateTo = DateTo;
             request.ByUser = melvinix.PubClass.PUserName;
             request.ActiveOnly = ActiveOnly;
-            response = new GetDebtorsReportResponse();
-            response = await DebtorsReport(request);
+            var response = await DebtorsReport(request);
             if (response != null) 
             {
                 debtorReports = response.debtorReports;
@@ -433,9 +421,7 @@ namespace BelroRo
         /// </summary>
         public static async Task<GetDebtorsReportResponse> DebtorsReport(GetDebtorsReportRequest request)
         {
-            var response = new GetDebtorsReportResponse();
-            response = await RestService.RequestDeptorsReport(request);
-            return response;
+            return await RestService.RequestDeptorsReport(request);
         }
 
         /// <summary>
@@ -446,11 +432,9 @@ namespace BelroRo
         {
             List<AgreementsBranchBalances> balanceReports = new List<AgreementsBranchBalances>();
             var request = new GetBranchPaymentBalanceRequest();
-            var response = new GetBranchPaymentBalanceResponse();
             request.ApiKey = GetApiKey();
             request.ByUser = melvinix.PubClass.PUserName;
-            response = new GetBranchPaymentBalanceResponse();
-            response = await PaymentBalanceReport(request);
+            var response = await PaymentBalanceReport(request);
             if (response != null) 
             {
                 balanceReports = response.agreementsBranchBalances;
@@ -463,9 +447,7 @@ namespace BelroRo
         /// </summary>
         public static async Task<GetBranchPaymentBalanceResponse> PaymentBalanceReport(GetBranchPaymentBalanceRequest request)
         {
-            var response = new GetBranchPaymentBalanceResponse();
-            response = await RestService.RequestBranchPaymentBalance(request);
-            return response;
+            return await RestService.RequestBranchPaymentBalance(request);
         }
 
 
@@ -485,8 +467,7 @@ namespace BelroRo
 
             using (var FDB = new MelvinixDataLib.MelvinixDataContext())
             {
-                var lBConfig = new MelvinixDataLib.LBConfig();
-                lBConfig = FDB.LBConfigs.FirstOrDefault();
+                var lBConfig = FDB.LBConfigs.FirstOrDefault();
 
                 Debtor = lBConfig.LBCustomerAccount;
 
@@ -752,11 +733,9 @@ namespace BelroRo
         {
             List<BranchCreditorBalances> balanceReports = new List<BranchCreditorBalances>();
             var request = new GetBranchCreditorBalanceRequest();
-            var response = new GetBranchCreditorBalanceResponse();
             request.ApiKey = GetApiKey();
             request.ByUser = melvinix.PubClass.PUserName;
-            response = new GetBranchCreditorBalanceResponse();
-            response = await CreditorBalanceReport(request);
+            var response = await CreditorBalanceReport(request);
             if (response != null)
             {
                 balanceReports = response.branchCreditorBalances;
@@ -769,9 +748,7 @@ namespace BelroRo
         /// </summary>
         public static async Task<GetBranchCreditorBalanceResponse> CreditorBalanceReport(GetBranchCreditorBalanceRequest request)
         {
-            var response = new GetBranchCreditorBalanceResponse();
-            response = await RestService.RequestBranchCreditorBalance(request);
-            return response;
+            return await RestService.RequestBranchCreditorBalance(request);
         }
     }
 }
