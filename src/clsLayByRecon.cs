@@ -93,15 +93,13 @@ namespace BelroRo
                         itemX.ReconType = item.ReconType;
                         itemX.TransactionDate = item.TransactionDate;
 
-                        SupplierJournal supplierJournalItem = new SupplierJournal();
-                        supplierJournalItem = db.SupplierJournals.Where(x => x.Reference.Trim() == item.LayByNumber.Replace("LB","").Trim() && x.Amount == Math.Round(item.Amount, 2) && x.InvDate.Value.Date == item.TransactionDate.Date && x.Supplier == SupplierNumber).FirstOrDefault();
+                        SupplierJournal supplierJournalItem = db.SupplierJournals.Where(x => x.Reference.Trim() == item.LayByNumber.Replace("LB","").Trim() && x.Amount == Math.Round(item.Amount, 2) && x.InvDate.Value.Date == item.TransactionDate.Date && x.Supplier == SupplierNumber).FirstOrDefault();
                         if (supplierJournalItem != null)
                         {
-                            AccountsPayable apItem = new AccountsPayable();
                             // The payable row is matched on OtherCredit rather than an invoice
                             // total, using the same reference, rounding and date rules as the
                             // journal lookup above.
-                            apItem = db.AccountsPayables.Where(x => x.SupplierNumber == SupplierNumber && x.SupInvNo.Trim() == item.LayByNumber.Replace("LB", "").Trim() && x.OtherCredit == Math.Round((decimal)item.Amount,2) && x.SupInvDate.Date == item.TransactionDate.Date).FirstOrDefault();
+                            AccountsPayable apItem = db.AccountsPayables.Where(x => x.SupplierNumber == SupplierNumber && x.SupInvNo.Trim() == item.LayByNumber.Replace("LB", "").Trim() && x.OtherCredit == Math.Round((decimal)item.Amount,2) && x.SupInvDate.Date == item.TransactionDate.Date).FirstOrDefault();
 
                             if (apItem != null)
                             {
@@ -152,15 +150,13 @@ namespace BelroRo
                     itemX.ReconType = item.ReconType;
                     itemX.TransactionDate = item.TransactionDate;
 
-                    Journal journalItem = new Journal();
-                    journalItem = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber) && x.Amount == Math.Round(item.Amount, 2) && x.JournalDate.Value.Date == item.TransactionDate.Date && x.Client == CustomerNumber && x.JournalDesc == "LBInvoice").FirstOrDefault();
+                    Journal journalItem = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber) && x.Amount == Math.Round(item.Amount, 2) && x.JournalDate.Value.Date == item.TransactionDate.Date && x.Client == CustomerNumber && x.JournalDesc == "LBInvoice").FirstOrDefault();
                     if (journalItem != null)
                     {
-                        Journal journalItem2 = new Journal();
                         // The offsetting contra is searched on any date, at the negated amount;
                         // for an agreement of 500.00 it looks for a "Contra Payment" of -500.00,
                         // which is exactly what ProcessDebtorTransactions posts.
-                        journalItem2 = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber)
+                        Journal journalItem2 = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber)
                         && x.Amount == Math.Round(item.Amount, 2) * -1
                         && x.Client == CustomerNumber
                         && x.JournalDesc == "Contra Payment").FirstOrDefault();
@@ -238,12 +234,10 @@ namespace BelroRo
                     itemX.ReconType = item.ReconType;
                     itemX.TransactionDate = item.TransactionDate;
 
-                    Journal journalItem = new Journal();
-                    journalItem = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber) && x.Amount == Math.Round(item.Amount, 2) && x.JournalDate.Value.Date == item.TransactionDate.Date && x.Client == CustomerNumber && x.JournalDesc == "LBBonus").FirstOrDefault();
+                    Journal journalItem = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber) && x.Amount == Math.Round(item.Amount, 2) && x.JournalDate.Value.Date == item.TransactionDate.Date && x.Client == CustomerNumber && x.JournalDesc == "LBBonus").FirstOrDefault();
                     if (journalItem != null)
                     {
-                        Journal journalItem2 = new Journal();
-                        journalItem2 = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber)
+                        Journal journalItem2 = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber)
                         && x.Amount == Math.Round(item.Amount, 2) * -1
                         && x.Client == CustomerNumber
                         && x.JournalDesc == "Contra Payment").FirstOrDefault();
@@ -280,12 +274,10 @@ namespace BelroRo
                     itemX.ReconType = item.ReconType;
                     itemX.TransactionDate = item.TransactionDate;
 
-                    Journal journalItem = new Journal();
-                    journalItem = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber) && x.Amount == Math.Round(item.Amount, 2) && x.JournalDate.Value.Date == item.TransactionDate.Date && x.Client == CustomerNumber && x.JournalDesc == "LBBonus").FirstOrDefault();
+                    Journal journalItem = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber) && x.Amount == Math.Round(item.Amount, 2) && x.JournalDate.Value.Date == item.TransactionDate.Date && x.Client == CustomerNumber && x.JournalDesc == "LBBonus").FirstOrDefault();
                     if (journalItem != null)
                     {
-                        Journal journalItem2 = new Journal();
-                        journalItem2 = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber)
+                        Journal journalItem2 = db.Journals.Where(x => x.RefInv.Contains(item.LayByNumber)
                         && x.Amount == Math.Round(item.Amount, 2) * -1
                         && x.Client == CustomerNumber
                         && (x.JournalDesc == "Contra Payment" || x.JournalDesc == "Payment")).FirstOrDefault();
@@ -341,8 +333,8 @@ namespace BelroRo
                     // The pool returns "number,poolId"; the pool id is kept so the number can be
                     // marked used after all postings succeed.
                     string[] numbersCD = NextPoolCashDisbNumber.Split(',');
-                    string CashDisbNumber = numbersCD[0].ToString();
-                    int PrefixPoolIDCD = Convert.ToInt32(numbersCD[1].ToString());
+                    string CashDisbNumber = numbersCD[0];
+                    int PrefixPoolIDCD = Convert.ToInt32(numbersCD[1]);
 
                     // The total is set after the loop, from the remittances actually made.
                     double Amount = 0;
@@ -363,10 +355,9 @@ namespace BelroRo
 
                     foreach (XMLReconLine item in XMLReconPaymentLinesVerified.Where(x => x.Verified))
                     {
-                        AccountsPayable apItem = new AccountsPayable();
                         // Looked up again with the same criteria as VerifyPayments, because only
                         // the Verified flag was carried over from verification.
-                        apItem = db.AccountsPayables.Where(x => x.SupplierNumber == SupplierNumber && x.SupInvNo.Trim() == item.LayByNumber.Replace("LB", "").Trim() && x.OtherCredit == Math.Round((decimal)item.Amount, 2) && x.SupInvDate.Date == item.TransactionDate.Date).FirstOrDefault();
+                        AccountsPayable apItem = db.AccountsPayables.Where(x => x.SupplierNumber == SupplierNumber && x.SupInvNo.Trim() == item.LayByNumber.Replace("LB", "").Trim() && x.OtherCredit == Math.Round((decimal)item.Amount, 2) && x.SupInvDate.Date == item.TransactionDate.Date).FirstOrDefault();
 
                         if (apItem != null)
                         {
@@ -418,7 +409,7 @@ namespace BelroRo
                                 // The settlement journal is posted at the negated balance; a
                                 // balance of 200.00 posts -200.00 under the lay-by number without
                                 // "LB".
-                                FinancialDLLinq.InsertSupplierJournal(SupplierNumber, "Lay-By Settlement", item.LayByNumber.Replace("LB", ""), Convert.ToDouble(Math.Round(item.Balance, 2) * -1), CustomerNumber, item.TransactionDate, true, "PeerFin", "Lay-by Settlement", 0, PubClass.PUserName);
+                                FinancialDLLinq.InsertSupplierJournal(SupplierNumber, "Lay-By Settlement", item.LayByNumber.Replace("LB", ""), Math.Round(item.Balance, 2) * -1, CustomerNumber, item.TransactionDate, true, "PeerFin", "Lay-by Settlement", 0, PubClass.PUserName);
                             }
 
                             // Remittance is the part actually paid: an amount of 1000.00 with a
@@ -492,11 +483,11 @@ namespace BelroRo
                         // Same "number,poolId" format as the supplier disbursement number; the
                         // pool id is used below to mark the number as used.
                         string[] numbersTx = newTx.Split(',');
-                        string ClientPaymentNumber = numbersTx[0].ToString();
-                        int PrefixPoolID = Convert.ToInt32(numbersTx[1].ToString());
+                        string ClientPaymentNumber = numbersTx[0];
+                        int PrefixPoolID = Convert.ToInt32(numbersTx[1]);
 
                         //insert custpayment
-                        FinancialDLLinq.InsertCustPayment(item.LayByNumber, DateTime.Now, CustomerNumber, "PEERFIN LAYBY", "", "", PubClass.PUserName, item.Amount, 0, Convert.ToDouble(item.Amount), 0, 0, 0, 0, ClientPaymentNumber, 0, "Acc Payment", 0, PubClass.TillName, PubClass.CashDrawer, ReconRef, 0, "", "NA");
+                        FinancialDLLinq.InsertCustPayment(item.LayByNumber, DateTime.Now, CustomerNumber, "PEERFIN LAYBY", "", "", PubClass.PUserName, item.Amount, 0, item.Amount, 0, 0, 0, 0, ClientPaymentNumber, 0, "Acc Payment", 0, PubClass.TillName, PubClass.CashDrawer, ReconRef, 0, "", "NA");
 
                         //insert custjournal
                         FinancialDLLinq.InsertCustJournal(CustomerNumber, DateTime.Now, "Contra Payment", ClientPaymentNumber, item.Amount * -1, item.LayByNumber, "LBAgrmnt Recon - " + ReconRef, 0, PubClass.PUserName);
@@ -519,12 +510,12 @@ namespace BelroRo
                         System.Threading.Thread.Sleep(500);
 
                         string[] numbersTx = newTx.Split(',');
-                        string ClientPaymentNumber = numbersTx[0].ToString();
-                        int PrefixPoolID = Convert.ToInt32(numbersTx[1].ToString());
+                        string ClientPaymentNumber = numbersTx[0];
+                        int PrefixPoolID = Convert.ToInt32(numbersTx[1]);
 
 
                         //insert custpayment
-                        FinancialDLLinq.InsertCustPayment(item.LayByNumber, DateTime.Now, CustomerNumber, "PEERFIN LAYBY", "", "", PubClass.PUserName, item.Amount, 0, Convert.ToDouble(item.Amount), 0, 0, 0, 0, ClientPaymentNumber, 0, "Acc Payment", 0, PubClass.TillName, PubClass.CashDrawer, "0", 0, ReconRef, "NA");
+                        FinancialDLLinq.InsertCustPayment(item.LayByNumber, DateTime.Now, CustomerNumber, "PEERFIN LAYBY", "", "", PubClass.PUserName, item.Amount, 0, item.Amount, 0, 0, 0, 0, ClientPaymentNumber, 0, "Acc Payment", 0, PubClass.TillName, PubClass.CashDrawer, "0", 0, ReconRef, "NA");
 
                         //insert custjournal
                         FinancialDLLinq.InsertCustJournal(CustomerNumber, DateTime.Now, "Contra Payment", ClientPaymentNumber, item.Amount * -1, item.LayByNumber, "LBBonus Recon - " + ReconRef, 0, PubClass.PUserName);
