@@ -37,8 +37,8 @@ namespace BelroRo
         {
             Signatures objSignatures = new Signatures();
             // Mono's GDI+ cannot make 16-bit ARGB bitmaps, so the blank placeholders are 32-bit.
-            Image imgCustomer = new Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            Image imgRep = new Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            Image imgCustomer = new Bitmap(16, 16, PixelFormat.Format32bppArgb);
+            Image imgRep = new Bitmap(16, 16, PixelFormat.Format32bppArgb);
 
             frmSignatureCapture frmCSignature = new frmSignatureCapture();
             frmCSignature.grpSignature.Text = "Capture Customer Signature";

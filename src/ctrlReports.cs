@@ -672,8 +672,6 @@ namespace BelroRo
                         break;
                     case 1:
                         debtorsbalanceFilter = ctrlReports.DebtorBalanceFilter.Mapped;
-                        debtorAnFiltered = new List<clsDataMethods.LaybyDebtorAnalysis>();
-                        debtorAnFiltered.Clear();
                         // This reads debtorAn, so the debtor balances must have been processed
                         // before a filter is chosen.
                         debtorAnFiltered = debtorAn.Where(x => x.Mapped == true).ToList();
@@ -681,8 +679,6 @@ namespace BelroRo
                         break;
                     case 2:
                         debtorsbalanceFilter = ctrlReports.DebtorBalanceFilter.Unmapped;
-                        debtorAnFiltered = new List<clsDataMethods.LaybyDebtorAnalysis>();
-                        debtorAnFiltered.Clear();
                         debtorAnFiltered = debtorAn.Where(x => x.Mapped == false).ToList();
                         bsLaybyDebtorAnalysis.DataSource = debtorAnFiltered;
                         break;

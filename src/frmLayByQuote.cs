@@ -72,7 +72,6 @@ namespace BelroRo
         /// </summary>
         private void frmLayByQuote_Load(object sender, EventArgs e)
         {
-            Conf = new MelvinixDataLib.LBConfig();
             Conf = FDB.LBConfigs.FirstOrDefault();
             ApiKey = Conf.APIKey;
             this.request = new CalucateLayByRepaymentRequest();
@@ -177,8 +176,7 @@ namespace BelroRo
             request = (CalucateLayByRepaymentRequest)bsCalucateLayByRepaymentRequest.Current;
             request.ApiKey = ApiKey;
             Resp = new CalucateLayByRepaymentResponse();
-            CalucateLayByRepaymentResponse r = Resp = await GetQuote();
-            Resp = r;
+            Resp = await GetQuote();
             // A null result means no usable reply came back. A Failure flag carries the service's
             // own message instead.
             if (Resp == null)
@@ -204,9 +202,7 @@ namespace BelroRo
         }
         async Task<CalucateLayByRepaymentResponse> GetQuote()
         {
-            CalucateLayByRepaymentResponse Resp = new CalucateLayByRepaymentResponse();
-            Resp = await RestService.RequestQuote(request);
-            return Resp;
+            return await RestService.RequestQuote(request);
         }
         private void btnPrint_Click(object sender, EventArgs e)
         {

@@ -36,11 +36,9 @@ namespace BelroRo
         private async void frmRequestCancellation_Load(object sender, EventArgs e)
         {
             FDB = new MelvinixDataLib.MelvinixDataContext();
-            LBA = new MelvinixDataLib.LayByAgreement();
             LBA = FDB.LayByAgreements
                 .Where(x => x.LayById == LayById)
                 .FirstOrDefault();
-            Conf = new MelvinixDataLib.LBConfig();
             Conf = FDB.LBConfigs
                 .FirstOrDefault();
             // Uses the first LBConfig row; the key is reused later by the release request.
@@ -73,15 +71,13 @@ namespace BelroRo
             // Binds the response so the read-only amount box shows CancellationFee.
             bsLayByCancellation.DataSource = Resp.layByCancel;
             // Exactly one action is offered: release when allowed, payment when not.
-            btnRelease.Visible = Resp.layByCancel.AllowCancel == true ? true : false;
-            btnTakePayment.Visible = Resp.layByCancel.AllowCancel == false ? true : false;
+            btnRelease.Visible = Resp.layByCancel.AllowCancel;
+            btnTakePayment.Visible = !Resp.layByCancel.AllowCancel;
         }
 
         private async Task<GetLayByCancelResponse> CheckCancellation()
         {
-            GetLayByCancelResponse Resp = new GetLayByCancelResponse();
-            Resp = await RestService.RequestCancel(request);
-            return Resp;
+            return await RestService.RequestCancel(request);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -169,9 +165,7 @@ namespace BelroRo
 
         private async Task<UpdateLayByCancelledResponse> UpdateCancelled()
         {
-            UpdateLayByCancelledResponse Resp = new UpdateLayByCancelledResponse();
-            Resp = await RestService.UpdateCancelled(Crequest);
-            return Resp;
+            return await RestService.UpdateCancelled(Crequest);
         }
     }
 }

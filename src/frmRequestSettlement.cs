@@ -40,7 +40,6 @@ namespace BelroRo
         private void frmRequestSettlement_Load(object sender, EventArgs e)
         {
             FDB = new MelvinixDataContext();
-            Conf = new LBConfig();
             // Only the first config row is used. It supplies the API key and the supplier and
             // customer control accounts.
             Conf = FDB.LBConfigs.FirstOrDefault();
@@ -98,11 +97,7 @@ namespace BelroRo
         /// </summary>
         private async Task<RestClasses.GetLayBySettlementResponse> GetSettlement()
         {
-            RestClasses.GetLayBySettlementResponse Resp = new RestClasses.GetLayBySettlementResponse();
-            Resp = await RestService.RequestSettlement(request);
-
-
-            return Resp;
+            return await RestService.RequestSettlement(request);
         }
 
         private async void btnAccept_Click(object sender, EventArgs e)
@@ -119,7 +114,7 @@ namespace BelroRo
                 // The total is rounded to 2 places and then held as a float, and PaymentAmount
                 // takes that float value. Each later use rounds to 2 places again, so a TotalRepay
                 // of 1234.567 is posted everywhere as 1234.57.
-                PMT.LayByAmount = (float)Math.Round(Convert.ToDouble(Resp.layBySettlement.TotalRepay), 2);
+                PMT.LayByAmount = (float)Math.Round(Resp.layBySettlement.TotalRepay, 2);
                 PaymentAmount = PMT.LayByAmount;
                 PMT.LayByID = LayById;
                 PMT.PaymentFrom = MelvinixCore.clsPaymentProcessing.PaymentFrom.LayBy;
@@ -138,7 +133,7 @@ namespace BelroRo
 
                         // The supplier journal carries the payment as a negative amount, so
                         // 1234.57 is posted as -1234.57.
-                        MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(CreditorsAccNumber, "Lay-By Settlement", LayById.ToString(), Convert.ToDouble(Math.Round(PaymentAmount, 2)) * -1
+                        MelvinixDataLib.FinancialDLLinq.InsertSupplierJournal(CreditorsAccNumber, "Lay-By Settlement", LayById.ToString(), Math.Round(PaymentAmount, 2) * -1
                                 , CustomerNumber
                                 , PaymentDate, true, "QuaraRio", "Lay-by Settlement", 0.0, PubClass.PUserName);
 
@@ -157,9 +152,9 @@ namespace BelroRo
                             PaymentDate,       //UnAllocPaymentDate
                             "", //PaymentRef
                             false, false, false,     //DiscTaxable, PmtTaxable, UnAllocTaxable
-                            0.0, 0, false, 0, Convert.ToDecimal(Convert.ToDouble(Math.Round(PaymentAmount, 2))), false, 0.0, 0.0, 0.0, 0.0, false);
+                            0.0, 0, false, 0, Convert.ToDecimal(Math.Round(PaymentAmount, 2)), false, 0.0, 0.0, 0.0, 0.0, false);
 
-                        MelvinixDataLib.FinancialDLLinq.InsertLayByPayment(CustomerNumber, PaymentDate, PMT.rstReceiptNumber, Convert.ToDouble(Math.Round(PaymentAmount, 2)), LayById, PubClass.PUserName, "Payment");
+                        MelvinixDataLib.FinancialDLLinq.InsertLayByPayment(CustomerNumber, PaymentDate, PMT.rstReceiptNumber, Math.Round(PaymentAmount, 2), LayById, PubClass.PUserName, "Payment");
 
                         // Reads back the Id of the payment row written just above. The match is on
                         // agreement and receipt number, and 0 is returned if no row matches. This
@@ -169,9 +164,7 @@ namespace BelroRo
 
                         //Update LayBy
 
-                        MelvinixDataLib.LayByAgreement LB = new LayByAgreement();
-
-                        LB = FDB.LayByAgreements.Where(x => x.LayById == LayById).FirstOrDefault();
+                        MelvinixDataLib.LayByAgreement LB = FDB.LayByAgreements.Where(x => x.LayById == LayById).FirstOrDefault();
 
                         // Posts two bonus entries of equal size and opposite sign. The control
                         // account gets +Moolah against the invoice, and the customer gets -Moolah
@@ -182,9 +175,9 @@ namespace BelroRo
                             //Post the Bonus amount here for the AgreementNumber and the InvoiceNumber
                             string DebtorsAccNumber = Conf.LBCustomerAccount;
                             //Post to the InvoiceNumber which is the control
-                            MelvinixDataLib.FinancialDLLinq.InsertCustJournalPosted(DebtorsAccNumber, PaymentDate, "LBBonus", LB.InvoiceNumber, Convert.ToDouble(Math.Round(Resp.layBySettlement.Moolah, 2)), LB.InvoiceNumber + "/" + LB.AgreementNumber, "PFLayBy", 0, PubClass.PUserName);
+                            MelvinixDataLib.FinancialDLLinq.InsertCustJournalPosted(DebtorsAccNumber, PaymentDate, "LBBonus", LB.InvoiceNumber, Math.Round(Resp.layBySettlement.Moolah, 2), LB.InvoiceNumber + "/" + LB.AgreementNumber, "PFLayBy", 0, PubClass.PUserName);
                             //Post to the AgreementNumber, which is the Credit to match the entry
-                            MelvinixDataLib.FinancialDLLinq.InsertCustJournalPosted(CustomerNumber.ToUpper().Trim(), PaymentDate, "LBBonus", LB.AgreementNumber, Convert.ToDouble(Math.Round(Resp.layBySettlement.Moolah, 2)) * -1, LB.InvoiceNumber, "PFLayBy", 0, PubClass.PUserName);
+                            MelvinixDataLib.FinancialDLLinq.InsertCustJournalPosted(CustomerNumber.ToUpper().Trim(), PaymentDate, "LBBonus", LB.AgreementNumber, Math.Round(Resp.layBySettlement.Moolah, 2) * -1, LB.InvoiceNumber, "PFLayBy", 0, PubClass.PUserName);
                         }
                         
                         LB.SettlementAmount = Convert.ToDecimal(Math.Round(PaymentAmount, 2));
@@ -258,10 +251,7 @@ namespace BelroRo
         /// </summary>
         private async Task<RestClasses.LayBySettlementPaymentResponse> PostSettlement()
         {
-            RestClasses.LayBySettlementPaymentResponse QResp = new RestClasses.LayBySettlementPaymentResponse();
-            QResp = await RestService.PostSettlementPayment(Prequest);
-
-            return QResp;
+            return await RestService.PostSettlementPayment(Prequest);
         }
     }
 }
